@@ -304,9 +304,11 @@ namespace FixeDMan
         void setRowsSub(ref IProgressCallback callback,int maxCount,int startCount)
         {
         	// This runs on a thread-pool thread. The bound DataTable is changed only through
-        	// Invoke on the grid's UI thread.
+        	// Invoke on the grid's UI thread. The new-row line is off while rows are bound: under
+        	// Mono the first row added beside it takes its place and is not shown.
         	dataGridView1.Invoke(new Action(() =>
 			    {
+					dataGridView1.AllowUserToAddRows = false;
 					bindData.Rows.Clear();
 			    }
 			));
@@ -405,6 +407,7 @@ namespace FixeDMan
 					break;
 				}
         	}
+			dataGridView1.Invoke(new Action(() => dataGridView1.AllowUserToAddRows = true));
         }
         bool confirmSave()
         {
@@ -1434,16 +1437,19 @@ namespace FixeDMan
                     return;
                 }
                 changeFlg = true;
-                foreach (DataGridViewCell cell in dataGridView1.SelectedCells)
+                // Each selected row is removed once, from the bottom up, so the rows still to
+                // remove keep their index (under Mono a removed row's cells keep their old one).
+                foreach (int rowIndex in dataGridView1.SelectedCells.Cast<DataGridViewCell>()
+                         .Select(x => x.RowIndex).Distinct().OrderByDescending(x => x).ToList())
                 {
                     // Header cells have a negative row index and are skipped.
-                    if (cell.RowIndex < 0)
+                    if (rowIndex < 0)
                     {
                         continue;
                     }
                     // Removing the bound row raises RowsRemoved, which removes the matching
                     // record.
-                    bindData.Rows.RemoveAt(gridRowToDataRow(cell.RowIndex));
+                    bindData.Rows.RemoveAt(gridRowToDataRow(rowIndex));
                 }
             }
             catch (Exception ex)
@@ -2111,8 +2117,10 @@ namespace FixeDMan
                     return;
                 }
                 // While bindData holds fewer rows than records, rows are still being bound from
-                // existing records, and no new record is added.
-                if(bindData.Rows.Count < records.Count)
+                // existing records, and no new record is added. A row inserted beside its record
+                // (挿入) leaves both counts equal; only the new-row line gets a record then.
+                if(bindData.Rows.Count < records.Count
+                   || (bindData.Rows.Count == records.Count && e.RowIndex != dataGridView1.NewRowIndex))
                 {
                     return;
                 }

@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using FixeDMan;
+
+/// <summary>
+/// Drives the real forms as a user would: starts MainForm with or without config.xml, and answers
+/// modal dialogs and message boxes from a Windows Forms timer while they pump messages.
+/// </summary>
+static class Ui
+{
+    const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    /// <summary>Five fields, a 4-byte header, 16-byte big-endian records.</summary>
+    public const string Layout =
+        "<Sample><Data RecordOffset=\"4\" BigEndian=\"true\" BytesReverse=\"false\">" +
+        "<field name=\"ID\" start=\"1\" byte=\"4\" attribute=\"X\" datatype=\"String\" value=\"\" />" +
+        "<field name=\"QTY\" start=\"5\" byte=\"2\" attribute=\"B\" datatype=\"Int\" value=\"\" />" +
+        "<field name=\"CNT\" start=\"7\" byte=\"2\" attribute=\"B\" datatype=\"UInt\" value=\"\" />" +
+        "<field name=\"RATE\" start=\"9\" byte=\"4\" attribute=\"B\" datatype=\"Float\" value=\"\" />" +
+        "<field name=\"NAME\" start=\"13\" byte=\"4\" attribute=\"X\" datatype=\"String\" value=\"\" />" +
+        "</Data></Sample>";
+
+    public static readonly List<string> Messages = new List<string>();
+    public static DialogResult MessageAnswer = DialogResult.No;
+    static readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
+    static readonly HashSet<Form> seen = new HashSet<Form>();
+    static Timer timer;
+
+    public static string Config { get { return Path.Combine(Application.StartupPath, "config.xml"); } }
+
+    public static T Get<T>(object o, string name)
+    {
+        Type t = o as Type ?? o.GetType();
+        return (T)t.GetField(name, All).GetValue(o is Type ? null : o);
+    }
+
+    public static void Set(object o, string name, object value)
+    {
+        Type t = o as Type ?? o.GetType();
+        t.GetField(name, All).SetValue(o is Type ? null : o, value);
+    }
+
+    public static object Call(object o, string name, params object[] args)
+    {
+        return o.GetType().GetMethod(name, All).Invoke(o, args);
+    }
+
+    /// <summary>Clicks a menu or toolbar item of the form, as a user would.</summary>
+    public static void Click(Form form, string item)
+    {
+        Get<ToolStripItem>(form, item).PerformClick();
+        Pump();
+    }
+
+    /// <summary>The next modal form of type T that shows is handed to act (posted, so it may open dialogs of its own).</summary>
+    public static void Answer<T>(Action<T> act) where T : Form
+    {
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => act((T)f)));
+        StartTimer();
+    }
+
+    /// <summary>The next file dialog gets the path typed in and its open/save button clicked.</summary>
+    public static void AnswerFile(string path)
+    {
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(
+            f => f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is FileDialog,
+            f =>
+            {
+                var dlg = Get<FileDialog>(f, "owner");
+                Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
+                Get<Button>(dlg, "openSaveButton").PerformClick();
+            }));
+        StartTimer();
+    }
+
+    static void StartTimer()
+    {
+        if (timer != null) return;
+        timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!f.Visible || seen.Contains(f)) continue;
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    seen.Add(f);
+                    Messages.Add(Get<string>(f, "msgbox_text"));
+                    f.DialogResult = MessageAnswer;
+                }
+                else if (answers.Count > 0 && answers.Peek().Key(f))
+                {
+                    seen.Add(f);
+                    var act = answers.Dequeue().Value;
+                    f.BeginInvoke(new Action(() => act(f)));
+                }
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>Lets queued messages, posted answers and timers run.</summary>
+    public static void Pump(int ms = 300)
+    {
+        var until = DateTime.Now.AddMilliseconds(ms);
+        while (DateTime.Now < until)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+    }
+
+    /// <summary>Starts the main window as the program does; with a layout, config.xml holds it first.</summary>
+    public static MainForm Start(string layout = Layout, string selected = "Sample/Data")
+    {
+        StartTimer();
+        Messages.Clear();
+        answers.Clear();
+        MessageAnswer = DialogResult.No;
+        File.Delete(Config);
+        if (layout != null)
+        {
+            var data = new serializedata { serialFileName = Config, selectedXml = selected };
+            data.xmlDefine.InnerXml = layout;
+            data.serialize();
+        }
+        // a fresh process: the static state starts as the program's start leaves it
+        Set(typeof(MainForm), "loading", true);
+        MainForm.records.Clear();
+        MainForm.beforeOffsetDt = null;
+        var main = new MainForm();
+        main.Show();
+        main.Activate();
+        Pump();
+        return main;
+    }
+
+    public static void Stop(MainForm main)
+    {
+        MessageAnswer = DialogResult.No;
+        if (!main.IsDisposed) main.Close();
+        Pump(100);
+        main.Dispose();
+        File.Delete(Config);
+    }
+
+    /// <summary>A data file of a 4-byte header and 16-byte records: ID, QTY (Int), CNT (UInt), RATE (Float), NAME.</summary>
+    public static string DataFile(params string[] ids)
+    {
+        var bytes = new List<byte>(Encoding.ASCII.GetBytes("HEAD"));
+        short n = 1;
+        foreach (string id in ids)
+        {
+            bytes.AddRange(Encoding.ASCII.GetBytes(id.PadRight(4)));
+            bytes.AddRange(new byte[] { 0, (byte)n, 0, (byte)(n * 10) });
+            bytes.AddRange(BitConverter.GetBytes(n * 1.5f).Reverse());
+            bytes.AddRange(Encoding.ASCII.GetBytes(("N" + id).PadRight(4).Substring(0, 4)));
+            n++;
+        }
+        string path = Path.Combine(Path.GetTempPath(), "fixedman-" + Guid.NewGuid().ToString("N") + ".dat");
+        File.WriteAllBytes(path, bytes.ToArray());
+        return path;
+    }
+
+    /// <summary>Drops a file on the grid, as a user dragging it from the file manager.</summary>
+    public static void Drop(MainForm main, string path)
+    {
+        var grid = Grid(main);
+        var e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+        Call(grid, "OnDragDrop", e);
+        main.Activate();
+        Pump();
+    }
+
+    public static DataGridView Grid(MainForm main)
+    {
+        return Get<DataGridView>(main, "dataGridView1");
+    }
+
+    public static string[] Column(MainForm main, int col)
+    {
+        var grid = Grid(main);
+        return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[col].Value)).ToArray();
+    }
+
+    /// <summary>Types a value into a cell and commits it, as the grid's editor does.</summary>
+    public static void Type(MainForm main, int row, int col, string text)
+    {
+        var grid = Grid(main);
+        grid.CurrentCell = grid[col, row];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = text;
+        grid.EndEdit();
+        Pump(100);
+    }
+
+    /// <summary>The record ids (first 4 bytes) of the file after its 4-byte header.</summary>
+    public static string[] Ids(string path)
+    {
+        byte[] b = File.ReadAllBytes(path);
+        return Enumerable.Range(0, (b.Length - 4) / 16).Select(i => Encoding.ASCII.GetString(b, 4 + i * 16, 4)).ToArray();
+    }
+}
