@@ -39,6 +39,7 @@ namespace FixeDMan
         	public static string encodeText;
         	public static string selectedXml;
         }
+        private bool cellWriting = false;
         private FindDlg findDlg = null;
         private MoveColumnDlg moveDlg = null;
         public static serializedata saveData;
@@ -105,8 +106,8 @@ namespace FixeDMan
                     saveData = serializedata.deserialize(serialFilePath);
                     saveData.serialFileName = serialFilePath;
                     NodeNameComboBox.Items.AddRange(xmlFieldReader.MakeVisibleName(saveData.xmlDefine));
-                    // The undo stack depth comes from the saved settings.
-                    undoList.stackSize = saveData.undoMax;
+                    // The undo and redo stack depth comes from the saved settings.
+                    undoList.stackSize = redoList.stackSize = saveData.undoMax;
                     // Setting the text before the items are added fires the combo events. While
                     // loading is true they do not rebuild the grid.
                     EncodeComboBox.Text = saveData.defaultEncode;//guiのイベントを発生させるためここでテキストを指定
@@ -127,6 +128,7 @@ namespace FixeDMan
                 {
                     saveData = new serializedata();
                     saveData.serialFileName = serialFilePath;
+                    undoList.stackSize = redoList.stackSize = saveData.undoMax;
                     EncodeComboBox.Text = saveData.defaultEncode;//guiのイベントを発生させるためここでテキストを指定
                     EncodeComboBox.Items.AddRange(saveData.encodeList);
                     loading = false;
@@ -238,7 +240,7 @@ namespace FixeDMan
             catch (Exception ex)
             {
                 MessageBox.Show("エラー:" + ex.Message);
-                bindData.Clear();
+                bindData?.Clear();
                 setCurrentFile(String.Empty);
             }
         }
@@ -484,10 +486,13 @@ namespace FixeDMan
                 }
             }
             saveData.xmlDefine.AppendChild(saveData.xmlDefine.OwnerDocument.ImportNode(xmlFR.GetRoot(), true));
-            NodeNameComboBox.Items.AddRange(xmlFieldReader.MakeVisibleName(saveData.xmlDefine));
+            // Only the names not listed yet are added, so a second import lists each record once.
+            NodeNameComboBox.Items.AddRange(xmlFieldReader.MakeVisibleName(saveData.xmlDefine)
+                                            .Where(x => !NodeNameComboBox.Items.Contains(x)).ToArray());
             if (String.IsNullOrEmpty(NodeNameComboBox.Text))
             {
-                NodeNameComboBox.SelectedIndex = 1;
+                // The first imported record is selected.
+                NodeNameComboBox.SelectedIndex = NodeNameComboBox.Items.IndexOf(xmlFR.GetRootName() + "/" + parentNames[0]);
             }
             saveData.selectedXml = NodeNameComboBox.Text;
             
@@ -837,6 +842,13 @@ namespace FixeDMan
         /// </summary>
         void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Setting the padded value below raises this event again; that inner call does nothing,
+            // so one edit writes the record and pushes one undo step.
+            if (cellWriting)
+            {
+                return;
+            }
+            cellWriting = true;
             try
             {
                 int startIndex = 0;
@@ -909,18 +921,20 @@ namespace FixeDMan
                             break;
                     }
                 }
+                // The undo snapshot is taken before the record changes.
+                changeFlg = true;
                 // Exactly totalByte bytes are copied. The encoded text must give at least that
                 // many bytes or BlockCopy throws, and any further bytes are dropped.
                 Buffer.BlockCopy(buf, 0,
                                  records[gridRowToDataRow(e.RowIndex)],
                                  startIndex,
                                  totalByte);
-                changeFlg = true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("エラー:" + ex.Message);
             }
+            cellWriting = false;
         }
         /// <summary>
         /// encodeType変更

@@ -80,15 +80,16 @@ namespace FixeDMan
         }
 
         /// <summary>
-        /// ToByteArray is little-endian, so padding goes on the high end. For example, 300 with
-        /// length 4 gives 2C 01 00 00. Longer arrays are cut to length.
+        /// ToByteArray is little-endian two's complement, so padding goes on the high end with the
+        /// sign: 300 with length 4 gives 2C 01 00 00, -1 with length 2 gives FF FF. Longer arrays
+        /// are cut to length.
         /// </summary>
         public static byte[] BIntToBytes(BigInteger bigint, int length)
         {
             var byteArray = bigint.ToByteArray().ToList();
             if (byteArray.Count < length)
             {
-                byteArray.AddRange(Enumerable.Repeat((byte)0x00, length - byteArray.Count));
+                byteArray.AddRange(Enumerable.Repeat((byte)(bigint.Sign < 0 ? 0xFF : 0x00), length - byteArray.Count));
             }
 
             return byteArray.Take(length).ToArray();

@@ -36,8 +36,12 @@ static class Ui
 
     public static T Get<T>(object o, string name)
     {
-        Type t = o as Type ?? o.GetType();
-        return (T)t.GetField(name, All).GetValue(o is Type ? null : o);
+        for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, All);
+            if (f != null) return (T)f.GetValue(o is Type ? null : o);
+        }
+        return default(T);
     }
 
     public static void Set(object o, string name, object value)
@@ -51,10 +55,15 @@ static class Ui
         return o.GetType().GetMethod(name, All).Invoke(o, args);
     }
 
-    /// <summary>Clicks a menu or toolbar item of the form, as a user would.</summary>
+    /// <summary>Clicks a menu or toolbar item of the form, as a user would: its menu is opened first.</summary>
     public static void Click(Form form, string item)
     {
-        Get<ToolStripItem>(form, item).PerformClick();
+        var it = Get<ToolStripItem>(form, item);
+        var menu = it.OwnerItem as ToolStripDropDownItem;
+        if (menu != null) menu.ShowDropDown();
+        Pump(50);
+        it.PerformClick();
+        if (menu != null) menu.HideDropDown();
         Pump();
     }
 
@@ -69,7 +78,7 @@ static class Ui
     public static void AnswerFile(string path)
     {
         answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(
-            f => f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is FileDialog,
+            f => Get<object>(f, "owner") is FileDialog,
             f =>
             {
                 var dlg = Get<FileDialog>(f, "owner");
@@ -85,6 +94,7 @@ static class Ui
         timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
+            seen.RemoveWhere(f => !f.Visible);
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || seen.Contains(f)) continue;
@@ -116,13 +126,14 @@ static class Ui
         }
     }
 
-    /// <summary>Starts the main window as the program does; with a layout, config.xml holds it first.</summary>
+    /// <summary>
+    /// Starts the main window as the program does; with a layout, config.xml holds it first.
+    /// Answers for dialogs that show during the start are queued before the call.
+    /// </summary>
     public static MainForm Start(string layout = Layout, string selected = "Sample/Data")
     {
         StartTimer();
         Messages.Clear();
-        answers.Clear();
-        MessageAnswer = DialogResult.No;
         File.Delete(Config);
         if (layout != null)
         {
@@ -148,6 +159,17 @@ static class Ui
         Pump(100);
         main.Dispose();
         File.Delete(Config);
+        answers.Clear();
+        MessageAnswer = DialogResult.No;
+    }
+
+    /// <summary>Imports a definition file through XMLを開く.</summary>
+    public static void ImportLayout(MainForm main, string layout)
+    {
+        string path = Path.Combine(Path.GetTempPath(), "fixedman-" + Guid.NewGuid().ToString("N") + ".xml");
+        File.WriteAllText(path, layout);
+        AnswerFile(path);
+        Click(main, "toolStripMenuItem1");
     }
 
     /// <summary>A data file of a 4-byte header and 16-byte records: ID, QTY (Int), CNT (UInt), RATE (Float), NAME.</summary>

@@ -1,0 +1,34 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using FixeDMan;
+
+[Collection("forms")]
+public class ImportTests
+{
+    [Fact]
+    public void OpeningWithNoLayoutImportsTheXmlThenShowsTheData()
+    {
+        Ui.Answer<RecordSetting>(dlg => dlg.Close());
+        var main = Ui.Start(null);
+        try
+        {
+            string file = Ui.DataFile("A001", "A002");
+            string xml = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fixedman-import.xml");
+            System.IO.File.WriteAllText(xml, Ui.Layout);
+            Ui.AnswerFile(file);
+            Ui.AnswerFile(xml);
+            Ui.Click(main, "開くOToolStripMenuItem");
+            var combo = Ui.Get<ToolStripComboBox>(main, "NodeNameComboBox");
+            Assert.Equal("Sample/Data", combo.Text);
+            Assert.Equal(new[] { "ID", "QTY", "CNT", "RATE", "NAME" }, Ui.Grid(main).Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(new[] { "A001", "A002" }, Ui.Column(main, 0));
+
+            Ui.ImportLayout(main, "<Other><Rec><field name=\"X\" start=\"1\" byte=\"2\" attribute=\"X\" datatype=\"String\" value=\"\" /></Rec></Other>");
+            Assert.Equal(new[] { "Sample/Data", "Other/Rec" }, combo.Items.Cast<string>());
+            Assert.Equal("Sample/Data", combo.Text);
+            Assert.Empty(Ui.Messages);
+        }
+        finally { Ui.Stop(main); }
+    }
+}
