@@ -89,19 +89,19 @@ namespace FixeDMan
 
 						// インデックスを加減
 						if (next){
-							// Moving forward from the last column wraps to column 0 and ends this
-							// row's scan, so the next row starts again from the first column.
+							// Moving forward past the last column ends this row's scan; the next
+							// row's first step lands on column 0, so every column is compared.
 							col++;
 							if (col == dgv.ColumnCount){
-								col = 0;
+								col = -1;
 								break;
 							}
 						}else{
 							col--;
-							// Moving backward stops on reaching column 0, so column 0 itself is
-							// never compared when searching upward.
-							if (col == 0){
-								col = dgv.ColumnCount - 1;
+							// Moving backward past column 0 ends this row's scan; the next row's
+							// first step lands on the last column.
+							if (col < 0){
+								col = dgv.ColumnCount;
 								break;
 							}
 						}

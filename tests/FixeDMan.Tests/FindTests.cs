@@ -1,0 +1,69 @@
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using FixeDMan;
+
+[Collection("forms")]
+public class FindTests
+{
+    static void Find(FindDlg dlg, string text, bool next)
+    {
+        Ui.Get<ComboBox>(dlg, "FindComboBox").Text = text;
+        Ui.Get<Button>(dlg, next ? "FindNext" : "FindPrev").PerformClick();
+        Ui.Pump(100);
+    }
+
+    [Fact]
+    public void NextAndPreviousCompareTheFirstAndLastColumnOfOtherRows()
+    {
+        var main = Ui.Start();
+        try
+        {
+            Ui.Drop(main, Ui.DataFile("A001", "A002", "A003"));
+            Ui.Type(main, 1, 4, "ZZ");
+            var grid = Ui.Grid(main);
+            Ui.Click(main, "FindToolStripMenuItem");
+            var dlg = Ui.Get<FindDlg>(main, "findDlg");
+
+            grid.CurrentCell = grid[1, 0];
+            Find(dlg, "A002", true);
+            Assert.Equal(new[] { 0, 1 }, new[] { grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex });
+
+            grid.CurrentCell = grid[0, 2];
+            Find(dlg, "ZZ", false);
+            Assert.Equal(new[] { 4, 1 }, new[] { grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex });
+
+            grid.CurrentCell = grid[1, 2];
+            Find(dlg, "A001", false);
+            Assert.Equal(new[] { 0, 0 }, new[] { grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex });
+
+            grid.CurrentCell = grid[0, 0];
+            Find(dlg, "NOPE", true);
+            Assert.Equal(new[] { "見つかりませんでした" }, Ui.Messages);
+            dlg.Close();
+        }
+        finally { Ui.Stop(main); }
+    }
+
+    [Fact]
+    public void ReplaceChangesThePartFoundAndTheRecordBytes()
+    {
+        var main = Ui.Start();
+        try
+        {
+            Ui.Drop(main, Ui.DataFile("A001", "A002"));
+            var grid = Ui.Grid(main);
+            Ui.Click(main, "ReplaceToolStripMenuItem");
+            var dlg = Ui.Get<FindDlg>(main, "findDlg");
+            Ui.Get<ComboBox>(dlg, "ReplaceComboBox").Text = "B9";
+            grid.CurrentCell = grid[4, 0];
+            Find(dlg, "A0", true);
+            Assert.Equal("B902", Ui.Column(main, 0)[1]);
+            Assert.Equal("B902", Encoding.ASCII.GetString(MainForm.records[1], 0, 4));
+            Assert.Equal("A001", Ui.Column(main, 0)[0]);
+            dlg.Close();
+        }
+        finally { Ui.Stop(main); }
+    }
+}
