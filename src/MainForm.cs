@@ -670,9 +670,7 @@ namespace FixeDMan
                 //ロックするとスクロールしない？
                 dataGridView1.Enabled = false;
 
-                var ms = (MemoryStream)Clipboard.GetDataObject().GetData("text");
-                var str = Encoding.GetEncoding(EncodeComboBox.Text)
-                    .GetString(ms.ToArray().Take((int)ms.Length - 1).ToArray());
+                var str = Clipboard.GetText();
                 if (String.IsNullOrEmpty(str))
                 {
                     return;
@@ -730,14 +728,17 @@ namespace FixeDMan
                         dgRow.Cells[c].Value = column[p];
                         points.Add(new Point(c, rowIndex));
                     }
-                    // For a cut, each pasted line removes its source row, and copyIndex moves on
-                    // to the next source.
+                    // For a cut, each pasted line removes its source row. The next source row then
+                    // moves up to copyIndex, and so does the next target row when it lies below.
                     if (clipData.mode == ClipData.clip_mode.cut)
                     {
                         bindData.Rows.RemoveAt(gridRowToDataRow(copyIndex));
+                        if (copyIndex < rowIndex)
+                        {
+                            rowIndex--;
+                        }
                     }
                     rowIndex++;
-                    copyIndex++;
                 }
             }
             catch (Exception ex)
@@ -2108,7 +2109,9 @@ namespace FixeDMan
                 {
                     return;
                 }
-                if(dataGridView1.RowCount == 0)
+                // A grid that rebinds its rows (under Mono, AcceptChanges in paste does) removes
+                // them all at once; that is no deletion of records either.
+                if(dataGridView1.RowCount == 0 || e.RowCount > 1)
                 {
                     return;
                 }

@@ -1,0 +1,67 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using FixeDMan;
+
+[Collection("forms")]
+public class PasteTests
+{
+    static void SelectRows(DataGridView grid, params int[] rows)
+    {
+        grid.CurrentCell = grid[0, rows[0]];
+        grid.ClearSelection();
+        foreach (int r in rows) grid.Rows[r].Selected = true;
+    }
+
+    [Fact]
+    public void CopiedRowsPasteOverOtherRowsAndIntoTheirBytes()
+    {
+        var main = Ui.Start();
+        try
+        {
+            string file = Ui.DataFile("A001", "A002", "A003", "A004");
+            Ui.Drop(main, file);
+            var grid = Ui.Grid(main);
+            SelectRows(grid, 0, 1);
+            Ui.Click(main, "CopyToolStripMenuItem");
+            grid.CurrentCell = grid[0, 2];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            Assert.Empty(Ui.Messages);
+            Ui.Click(main, "OverWriteSaveToolStripMenuItem");
+            Assert.Equal(new[] { "A001", "A002", "A001", "A002" }, Ui.Ids(file));
+            // QTY and CNT are pasted into their bytes; RATE's "1.5" is no whole number, so 0 as the code says
+            Assert.Equal(MainForm.records[0].Take(8), MainForm.records[2].Take(8));
+            Assert.Equal(MainForm.records[1].Take(8), MainForm.records[3].Take(8));
+            Assert.Equal(new byte[4], MainForm.records[2].Skip(8).Take(4));
+
+            Clipboard.SetText("X9\tabc");
+            grid.CurrentCell = grid[0, 3];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            Assert.Equal("X9", Ui.Column(main, 0)[3].Trim());
+            Assert.Equal(new byte[] { 0, 0 }, MainForm.records[3].Skip(4).Take(2));
+        }
+        finally { Ui.Stop(main); }
+    }
+
+    [Fact]
+    public void CutRowsMoveOverOtherRows()
+    {
+        var main = Ui.Start();
+        try
+        {
+            string file = Ui.DataFile("A001", "A002", "A003", "A004");
+            Ui.Drop(main, file);
+            var grid = Ui.Grid(main);
+            SelectRows(grid, 2, 3);
+            Ui.Click(main, "CutToolStripMenuItem");
+            grid.CurrentCell = grid[0, 0];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            Assert.Empty(Ui.Messages);
+            Ui.Click(main, "OverWriteSaveToolStripMenuItem");
+            Assert.Equal(new[] { "A003", "A004" }, Ui.Ids(file));
+            Assert.Equal(new[] { "A003", "A004" }, Ui.Column(main, 0));
+        }
+        finally { Ui.Stop(main); }
+    }
+}
