@@ -173,11 +173,12 @@ namespace FixeDMan
                             }
                             else if (tgtcheck.Checked)
                             {
-                                // Repeats the pattern until its encoded bytes reach sz. The length
-                                // check stops an endless loop on empty text. For example, "40" in
-                                // a 5-byte field becomes "404040", and only the first 5 bytes are
-                                // copied.
-                                while (tgtcmb.Text.Length > 0 && Encoding.GetEncoding(encode).GetByteCount(txt) < sz)
+                                // Repeats the pattern until its bytes reach sz: encoded bytes of the
+                                // text, or two hex characters a byte for B. The length check stops
+                                // an endless loop on empty text. For example, "40" in a 5-byte field
+                                // becomes "404040", and only the first 5 bytes are copied.
+                                while (tgtcmb.Text.Length > 0 && (node.Attributes["attribute"].Value == "B"
+                                       ? txt.Length / 2 : Encoding.GetEncoding(encode).GetByteCount(txt)) < sz)
                                 {
                                     txt += tgtcmb.Text;
                                 }
@@ -194,9 +195,9 @@ namespace FixeDMan
                                     Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, js, sz);
                                     break;
                                 case "B":
-                                    // Binary fields are padded with '0' hex digits before
-                                    // conversion to bytes.
-                                    txt = txt.PadRight(sz, '0');
+                                    // Binary fields are padded with '0' hex digits, or cut, to two
+                                    // digits a byte before conversion to bytes.
+                                    txt = txt.PadRight(sz * 2, '0').Substring(0, sz * 2);
                                     Buffer.BlockCopy(util.HexString2Byte(txt, sz), 0, bytes, js, sz);
                                     break;
                                 default:
@@ -208,9 +209,9 @@ namespace FixeDMan
                         }
                     } // if (CopySrcUpDown.Enabled)
 
-                    // If the target row is past the grid's last row, the record is appended.
+                    // If the start row is past the grid's last row, the record is appended.
                     // Adding krp keeps the generated records in order after the start row.
-                    if (Convert.ToInt16(startUpDown.Value - 1) + krp >= mainForm.bindData.Rows.Count)
+                    if (Convert.ToInt16(startUpDown.Value - 1) >= mainForm.bindData.Rows.Count)
                     {
                         MainForm.records.Add(bytes);
                     }
@@ -218,7 +219,7 @@ namespace FixeDMan
                     {
                         // The grid row is mapped to a data row before inserting, so the insert
                         // position follows the grid's row order.
-                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt16(startUpDown.Value - 1) + krp), bytes);
+                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt16(startUpDown.Value - 1)) + krp, bytes);
                     }
                 }
                 this.DialogResult = DialogResult.OK;
