@@ -150,11 +150,10 @@ namespace FixeDMan
                 this.Focus();
 
                 DragDropEffects dd = this.DoDragDrop(e.Item, DragDropEffects.All);
-                // After a Move drop, removes the original only from the top-level collection; a
-                // dragged child node is not removed here.
+                // After a Move drop, the original node is removed from wherever it stands.
                 if ((dd & DragDropEffects.Move) == DragDropEffects.Move)
                 {
-                    this.Nodes.Remove((TreeNode)e.Item);
+                    ((TreeNode)e.Item).Remove();
                 }
             }
             catch (Exception ex)

@@ -134,9 +134,10 @@ namespace FixeDMan
 					}
 					else
 					{	
-						treeViewEx1.Nodes.Remove(treeViewEx1.SelectedNode);
-						treeViewEx1.SelectedNode.Parent.Nodes.Insert((nodenum) - 1, selectNode.Text);
-						treeViewEx1.SelectedNode = treeViewEx1.SelectedNode.Parent.Nodes[(nodenum)-1];
+						TreeNode b = treeViewEx1.SelectedNode.Parent;
+						treeViewEx1.SelectedNode.Remove();
+						b.Nodes.Insert((nodenum) - 1, selectNode.Text);
+						treeViewEx1.SelectedNode = b.Nodes[(nodenum)-1];
 						xmlFieldReader.MovePrev((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
 						                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.NextNode.Text]);
 					}
@@ -207,9 +208,10 @@ namespace FixeDMan
 					}
 					else
 					{
-					treeViewEx1.Nodes.Remove(treeViewEx1.SelectedNode);
-					treeViewEx1.SelectedNode.Parent.Nodes.Insert(nodenum + 1, selectNode.Text);
-					treeViewEx1.SelectedNode = treeViewEx1.SelectedNode.Parent.Nodes[(nodenum)+1];
+					TreeNode b = treeViewEx1.SelectedNode.Parent;
+					treeViewEx1.SelectedNode.Remove();
+					b.Nodes.Insert(nodenum + 1, selectNode.Text);
+					treeViewEx1.SelectedNode = b.Nodes[(nodenum)+1];
 					xmlFieldReader.MoveNext((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
 					                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.PrevNode.Text]);
 					}
@@ -401,9 +403,8 @@ namespace FixeDMan
 
 				if (e.targetNode.Parent != null && e.srcNode.Parent != null)
 				{
-					// A field dropped onto a field is appended at the end of the target field's
-					// group, not next to the target.
-					tempElement[e.targetNode.Parent.Text].AppendChild(node);
+					// A field dropped onto a field goes right after the target field, as in the tree.
+					tempElement[e.targetNode.Parent.Text].InsertAfter(node, tempElement[e.targetNode.Parent.Text][e.targetNode.Text]);
 
 				}
 				else if (e.targetNode.Parent != null)

@@ -180,6 +180,11 @@ namespace FixeDMan
             // parent is unchanged.
             element[newNodeNames[0]].InsertBefore(element.OwnerDocument.CreateElement(newNodeNames[1])
                                             , element[newNodeNames[0]][oldNodeNames[1]]);
+            // The record's attributes (RecordOffset, BigEndian, BytesReverse) go with it.
+            foreach (XmlAttribute attr in element[oldNodeNames[0]][oldNodeNames[1]].Attributes)
+            {
+                element[newNodeNames[0]][newNodeNames[1]].SetAttribute(attr.Name, attr.Value);
+            }
 
             // Moves the children one by one; each append detaches FirstChild, so the loop ends
             // when none are left.
@@ -207,9 +212,8 @@ namespace FixeDMan
             // removes it from this live list.
             XmlNodeList oldNodeList = element[oldParentName].ChildNodes;
 
-            element.AppendChild(element.OwnerDocument.CreateElement(newParentName));
-            // The new parent is appended at the end, so a renamed group moves to the last
-            // position.
+            // The new parent takes the old one's place, so a renamed group keeps its position.
+            element.InsertBefore(element.OwnerDocument.CreateElement(newParentName), element[oldParentName]);
             while (element[oldParentName].ChildNodes.Count > 0)
             {
                 element[newParentName].AppendChild(element[oldParentName].ChildNodes[0]);
@@ -249,14 +253,8 @@ namespace FixeDMan
                 }
                 else
                 {
-                    // Appending the moved element and then re-appending the siblings that were
-                    // there puts it first under that parent.
-                    XmlNodeList tmpsprt = NextElement.ParentNode.ChildNodes;
-                    NextElement.ParentNode.AppendChild(element);
-                    foreach (XmlNode nd in tmpsprt)
-                    {
-                        NextElement.ParentNode.AppendChild(nd);
-                    }
+                    // The moved element goes first under that parent.
+                    NextElement.ParentNode.InsertBefore(element, NextElement.ParentNode.FirstChild);
                 }
             }
         }

@@ -27,6 +27,8 @@ static class Ui
         "</Data></Sample>";
 
     public static readonly List<string> Messages = new List<string>();
+    /// <summary>The first exception an answer threw; its dialog was closed. Click rethrows it.</summary>
+    public static Exception Failure;
     public static DialogResult MessageAnswer = DialogResult.No;
     static readonly Queue<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new Queue<KeyValuePair<Func<Form, bool>, Action<Form>>>();
     static readonly HashSet<Form> seen = new HashSet<Form>();
@@ -52,7 +54,9 @@ static class Ui
 
     public static object Call(object o, string name, params object[] args)
     {
-        return o.GetType().GetMethod(name, All).Invoke(o, args);
+        Type t = o.GetType();
+        while (t.GetMethod(name, All | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+        return t.GetMethod(name, All | BindingFlags.DeclaredOnly).Invoke(o, args);
     }
 
     /// <summary>Clicks a menu or toolbar item of the form, as a user would: its menu is opened first.</summary>
@@ -65,6 +69,12 @@ static class Ui
         it.PerformClick();
         if (menu != null) menu.HideDropDown();
         Pump();
+        if (Failure != null)
+        {
+            var ex = Failure;
+            Failure = null;
+            throw new Exception("in a dialog: " + ex.Message, ex);
+        }
     }
 
     /// <summary>The next modal form of type T that shows is handed to act (posted, so it may open dialogs of its own).</summary>
@@ -108,7 +118,11 @@ static class Ui
                 {
                     seen.Add(f);
                     var act = answers.Dequeue().Value;
-                    f.BeginInvoke(new Action(() => act(f)));
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { act(f); }
+                        catch (Exception ex) { Failure = Failure ?? ex; f.Close(); }
+                    }));
                 }
             }
         };

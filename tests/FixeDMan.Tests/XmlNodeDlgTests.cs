@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+using FixeDMan;
+
+[Collection("forms")]
+public class XmlNodeDlgTests
+{
+    const string Groups =
+        "<G1><A RecordOffset=\"4\" BigEndian=\"true\"><field name=\"f\" start=\"1\" byte=\"1\" attribute=\"X\" datatype=\"String\" value=\"\" /></A><B /><C /></G1>" +
+        "<G2><D /><E /></G2>";
+
+    static string Tree(TreeView tree)
+    {
+        return string.Join(" ", tree.Nodes.Cast<TreeNode>().Select(g => g.Text + "{" + string.Join(",", g.Nodes.Cast<TreeNode>().Select(n => n.Text)) + "}"));
+    }
+
+    static string Xml(XmlElement root)
+    {
+        return string.Join(" ", root.ChildNodes.Cast<XmlElement>().Select(g => g.Name + "{" + string.Join(",", g.ChildNodes.Cast<XmlElement>().Select(n => n.Name)) + "}"));
+    }
+
+    static TreeNode Node(TreeView tree, string path)
+    {
+        string[] p = path.Split('/');
+        var g = tree.Nodes.Cast<TreeNode>().First(n => n.Text == p[0]);
+        return p.Length == 1 ? g : g.Nodes.Cast<TreeNode>().First(n => n.Text == p[1]);
+    }
+
+    /// <summary>Ends a label edit with a new name: the tree raises AfterLabelEdit, then takes the label.</summary>
+    static void Rename(TreeView tree, string path, string name)
+    {
+        var node = Node(tree, path);
+        var e = new NodeLabelEditEventArgs(node, name);
+        Ui.Call(tree, "OnAfterLabelEdit", e);
+        if (!e.CancelEdit) node.Text = name;
+    }
+
+    [Fact]
+    public void EditsKeepTheTreeAndTheXmlAlike()
+    {
+        var main = Ui.Start(Groups, "G1/A");
+        try
+        {
+            Ui.Answer<RecordSetting>(setting =>
+            {
+                Ui.Answer<XmlNodeDlg>(dlg =>
+                {
+                    var tree = Ui.Get<TreeViewEx>(dlg, "treeViewEx1");
+                    var xml = Ui.Get<XmlElement>(dlg, "tempElement");
+                    Action<string, string, string> step = (path, button, expected) =>
+                    {
+                        tree.SelectedNode = Node(tree, path);
+                        Ui.Get<Button>(dlg, button).PerformClick();
+                        Assert.Equal(expected, Tree(tree));
+                        Assert.Equal(expected, Xml(xml));
+                    };
+                    step("G1/B", "UpButton", "G1{B,A,C} G2{D,E}");
+                    step("G1/B", "DownButton", "G1{A,B,C} G2{D,E}");
+                    step("G1/C", "DownButton", "G1{A,B} G2{C,D,E}");
+                    step("G2/C", "UpButton", "G1{A,B,C} G2{D,E}");
+                    step("G2", "UpButton", "G2{D,E} G1{A,B,C}");
+                    step("G2", "DownButton", "G1{A,B,C} G2{D,E}");
+                    step("G2/E", "RemoveButton", "G1{A,B,C} G2{D}");
+
+                    Rename(tree, "G1/A", "A2");
+                    Rename(tree, "G1", "H1");
+                    Assert.Equal("H1{A2,B,C} G2{D}", Tree(tree));
+                    Assert.Equal("H1{A2,B,C} G2{D}", Xml(xml));
+                    Assert.Equal("true", ((XmlElement)xml["H1"]["A2"]).GetAttribute("BigEndian"));
+                    Assert.Equal(1, xml["H1"]["A2"].ChildNodes.Count);
+
+                    var drop = Node(tree, "G2/D");
+                    var at = tree.PointToScreen(new System.Drawing.Point(drop.Bounds.X + 2, drop.Bounds.Y + 2));
+                    var data = new DataObject(Node(tree, "H1/B"));
+                    Ui.Call(tree, "OnDragDrop", new DragEventArgs(data, 8, at.X, at.Y, DragDropEffects.All, DragDropEffects.Copy));
+                    Assert.Equal("H1{A2,B,C} G2{D,B}", Tree(tree));
+                    Assert.Equal("H1{A2,B,C} G2{D,B}", Xml(xml));
+
+                    Ui.Get<Button>(dlg, "OKButtion").PerformClick();
+                });
+                Ui.Get<Button>(setting, "RecordListButton").PerformClick();
+                Ui.Get<Button>(setting, "OKButtion").PerformClick();
+            });
+            Ui.Click(main, "RecordSettingMenuItem");
+            Assert.Empty(Ui.Messages);
+            var combo = Ui.Get<ToolStripComboBox>(main, "NodeNameComboBox");
+            Assert.Equal(new[] { "H1/A2", "H1/B", "H1/C", "G2/D", "G2/B" }, combo.Items.Cast<string>());
+            Assert.Equal("H1/A2", combo.Text);
+        }
+        finally { Ui.Stop(main); }
+    }
+}
