@@ -155,6 +155,23 @@ static class Ui
             data.xmlDefine.InnerXml = layout;
             data.serialize();
         }
+        return Open();
+    }
+
+    /// <summary>Closes the main window (its settings are saved) and starts the program again.</summary>
+    public static MainForm Restart(MainForm main)
+    {
+        MessageAnswer = DialogResult.No;
+        main.Close();
+        Pump(100);
+        main.Dispose();
+        // the old window's teardown is no part of the new run
+        Messages.Clear();
+        return Open();
+    }
+
+    static MainForm Open()
+    {
         // a fresh process: the static state starts as the program's start leaves it
         Set(typeof(MainForm), "loading", true);
         MainForm.records.Clear();
