@@ -1148,6 +1148,11 @@ namespace FixeDMan
             IProgressCallback callback = status as IProgressCallback;
             try
             {
+                var fields = xmlFieldReader.GetFields(saveData.xmlDefine, threadData.selectedXml);
+                // One progress step per column and one per record. setRowsSub continues from
+                // fields.Count. Begin comes first, so the progress dialog is the active form
+                // while the grid is unbound below.
+                callback.Begin(0, fields.Count + records.Count);
             	dataGridView1.Invoke(new Action(() =>
 			    {
 			        // The grid stays disabled for the whole rebuild. CellValidating skips checks
@@ -1168,10 +1173,6 @@ namespace FixeDMan
 					dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			    }
 			    ));
-                var fields = xmlFieldReader.GetFields(saveData.xmlDefine, threadData.selectedXml);
-                // One progress step per column and one per record. setRowsSub continues from
-                // fields.Count.
-                callback.Begin(0, fields.Count + records.Count);
                 bindData = new DataTable();
                 // recordSize is rebuilt from the field list on every column rebuild.
                 recordSize = 0;
@@ -1874,7 +1875,8 @@ namespace FixeDMan
 		            }
 		            //列ヘッダセルを描画
 		            //１０はフォントのポイント数です。
-		            e.Graphics.DrawString(gridCol.HeaderText, new Font("Century Gothic", 10), sb, rect2);
+		            // NoClip: under Mono a clipped string is dropped from the printed page.
+		            e.Graphics.DrawString(gridCol.HeaderText, new Font("Century Gothic", 10), sb, rect2, new StringFormat(StringFormatFlags.NoClip));
 		            e.Graphics.DrawRectangle(Pens.Black, rect2);
 		            //ページに描画する左端位置を、列ヘッダセルの幅の分ずらす
 		            x += gridCol.Width;
@@ -1885,10 +1887,10 @@ namespace FixeDMan
 
 		        //ページに描画する左端位置を設定	
 		        x = printDocument1.PrinterSettings.DefaultPageSettings.Margins.Left;
-		        col = printColIndex;
 		
-		        //明細の印刷
-		        for (int row = printRowIndex; row < dataGridView1.RowCount; row++)
+		        //明細の印刷(最終行は新規行なので除く)
+		        int row = printRowIndex;
+		        for (; row < dataGridView1.RowCount - 1; row++)
 		        {
 		            //ページに描画する左端位置を設定	
 		            x = printDocument1.PrinterSettings.DefaultPageSettings.Margins.Left;
@@ -1909,7 +1911,7 @@ namespace FixeDMan
 		                    break;
 		                }
 		                //セルを描画
-		                e.Graphics.DrawString(cellText, new Font("Century Gothic", 10), sb, rect1);
+		                e.Graphics.DrawString(cellText, new Font("Century Gothic", 10), sb, rect1, new StringFormat(StringFormatFlags.NoClip));
 		                e.Graphics.DrawRectangle(Pens.Black, rect1);
 		                //ページに描画する左端位置を、セルの幅の分だけ右にずらす
 		                x += gridCell.Size.Width;
@@ -1918,29 +1920,24 @@ namespace FixeDMan
 		            y += dataGridView1[0, row].Size.Height;
 		
 		            //ページに描画する上端位置が、ページの高さを超えたとき描画終了
-		            if (col >= dataGridView1.ColumnCount - 1
-		               || y > e.PageSettings.PaperSize.Height - 20)
+		            if (y > e.PageSettings.PaperSize.Height - 20)
 		            {
 		                //改ページのために,行のカウンタを、＋１しておく
 		                row++;
-		                // The next page starts from the row after the last one printed.
-		                printRowIndex = row;
 		                break;
 		            }
 		        }
-		        printColIndex = col;
+		        // The next page goes on from the row after the last one printed. Once every row
+		        // is printed, the columns that did not fit start again from the first row.
+		        printRowIndex = row;
+		        if (printRowIndex >= dataGridView1.RowCount - 1)
+		        {
+		            printRowIndex = 0;
+		            printColIndex = col;
+		        }
 
-		        // Printing ends only when both the row and the column counters have reached the
-		        // end.
-		        if (printRowIndex >= dataGridView1.Rows.Count - 1
-		            && printColIndex >= dataGridView1.ColumnCount - 1)
-		        {
-		            e.HasMorePages = false;
-		        }
-		        else
-		        {
-		            e.HasMorePages = true;
-		        }
+		        // Printing ends when every column has been printed for every row.
+		        e.HasMorePages = printColIndex < dataGridView1.ColumnCount;
             }
             catch (Exception ex)
             {

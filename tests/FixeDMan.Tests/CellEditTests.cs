@@ -9,7 +9,7 @@ using FixeDMan;
 public class CellEditTests
 {
     [Fact]
-    public void EditsAreWrittenIntoTheRecordBytesOfEachDatatype()
+    public void EditsAreWrittenIntoTheRecordBytesOfEachDatatype() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -30,10 +30,10 @@ public class CellEditTests
             Assert.Equal("300", Ui.Column(main, 2)[1]);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 
     [Fact]
-    public void UndoAndRedoStepThroughEachEditWithoutConfig()
+    public void UndoAndRedoStepThroughEachEditWithoutConfig() => Ui.Run(() =>
     {
         Ui.Answer<RecordSetting>(dlg => dlg.Close());
         var main = Ui.Start(null);
@@ -61,5 +61,5 @@ public class CellEditTests
             Assert.Equal(6, File.ReadAllBytes(file)[4 + 5]);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

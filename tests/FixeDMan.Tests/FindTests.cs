@@ -15,7 +15,7 @@ public class FindTests
     }
 
     [Fact]
-    public void NextAndPreviousCompareTheFirstAndLastColumnOfOtherRows()
+    public void NextAndPreviousCompareTheFirstAndLastColumnOfOtherRows() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -44,10 +44,10 @@ public class FindTests
             dlg.Close();
         }
         finally { Ui.Stop(main); }
-    }
+    });
 
     [Fact]
-    public void ReplaceChangesThePartFoundAndTheRecordBytes()
+    public void ReplaceChangesThePartFoundAndTheRecordBytes() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -65,5 +65,5 @@ public class FindTests
             dlg.Close();
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

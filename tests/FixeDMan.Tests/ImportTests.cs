@@ -7,14 +7,14 @@ using FixeDMan;
 public class ImportTests
 {
     [Fact]
-    public void OpeningWithNoLayoutImportsTheXmlThenShowsTheData()
+    public void OpeningWithNoLayoutImportsTheXmlThenShowsTheData() => Ui.Run(() =>
     {
         Ui.Answer<RecordSetting>(dlg => dlg.Close());
         var main = Ui.Start(null);
         try
         {
             string file = Ui.DataFile("A001", "A002");
-            string xml = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fixedman-import.xml");
+            string xml = System.IO.Path.Combine(Ui.Dir, "import.xml");
             System.IO.File.WriteAllText(xml, Ui.Layout);
             Ui.AnswerFile(file);
             Ui.AnswerFile(xml);
@@ -30,5 +30,5 @@ public class ImportTests
             Assert.Empty(Ui.Messages);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

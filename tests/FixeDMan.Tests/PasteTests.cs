@@ -15,7 +15,7 @@ public class PasteTests
     }
 
     [Fact]
-    public void CopiedRowsPasteOverOtherRowsAndIntoTheirBytes()
+    public void CopiedRowsPasteOverOtherRowsAndIntoTheirBytes() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -42,10 +42,10 @@ public class PasteTests
             Assert.Equal(new byte[] { 0, 0 }, MainForm.records[3].Skip(4).Take(2));
         }
         finally { Ui.Stop(main); }
-    }
+    });
 
     [Fact]
-    public void CutRowsMoveOverOtherRows()
+    public void CutRowsMoveOverOtherRows() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -63,5 +63,5 @@ public class PasteTests
             Assert.Equal(new[] { "A003", "A004" }, Ui.Column(main, 0));
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

@@ -24,13 +24,13 @@ public class RecordMakerTests
     }
 
     [Fact]
-    public void SequenceRecordsGoInOrderAtTheRowAndPatternsFillEachAttribute()
+    public void SequenceRecordsGoInOrderAtTheRowAndPatternsFillEachAttribute() => Ui.Run(() =>
     {
         var main = Ui.Start(Layout, "Gen/Rec");
         try
         {
             var sjis = Encoding.GetEncoding("Shift_JIS");
-            string file = Path.Combine(Path.GetTempPath(), "fixedman-gen.dat");
+            string file = Path.Combine(Ui.Dir, "gen.dat");
             File.WriteAllBytes(file, sjis.GetBytes("r0".PadRight(22) + "r1".PadRight(22)));
             Ui.Drop(main, file);
             Ui.Grid(main).CurrentCell = Ui.Grid(main)[0, 1];
@@ -68,5 +68,5 @@ public class RecordMakerTests
             Assert.Equal(b.Skip(22).Take(22), b.Skip(5 * 22).Take(22));
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

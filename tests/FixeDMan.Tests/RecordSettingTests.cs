@@ -20,7 +20,7 @@ public class RecordSettingTests
     }
 
     [Fact]
-    public void FirstStartDefinesALayoutThatEditsSavesAndComesBack()
+    public void FirstStartDefinesALayoutThatEditsSavesAndComesBack() => Ui.Run(() =>
     {
         Ui.Answer<RecordSetting>(setting =>
         {
@@ -49,7 +49,7 @@ public class RecordSettingTests
             Ui.Type(main, 0, 1, "258");
             Ui.Type(main, 1, 0, "X02");
             Ui.Type(main, 1, 1, "-2");
-            string file = Path.Combine(Path.GetTempPath(), "fixedman-" + System.Guid.NewGuid().ToString("N") + ".dat");
+            string file = Path.Combine(Ui.Dir, System.Guid.NewGuid().ToString("N") + ".dat");
             Ui.AnswerFile(file);
             Ui.Click(main, "SaveAsToolStripMenuItem");
             Assert.Equal(new byte[] { 0, 0, 0x58, 0x30, 0x31, 1, 2, 0x58, 0x30, 0x32, 0xFF, 0xFE }, File.ReadAllBytes(file));
@@ -70,10 +70,10 @@ public class RecordSettingTests
             Assert.Empty(Ui.Messages);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 
     [Fact]
-    public void AFieldWhoseStartIsNoNumberIsRefusedAndTheDialogStays()
+    public void AFieldWhoseStartIsNoNumberIsRefusedAndTheDialogStays() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -98,5 +98,5 @@ public class RecordSettingTests
             Assert.Equal("Sample/Other", Ui.Get<ToolStripComboBox>(main, "NodeNameComboBox").Text);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

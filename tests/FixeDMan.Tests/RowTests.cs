@@ -14,7 +14,7 @@ public class RowTests
     }
 
     [Fact]
-    public void InsertAddsOneSpaceFilledRecordAtTheCurrentRow()
+    public void InsertAddsOneSpaceFilledRecordAtTheCurrentRow() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -31,10 +31,10 @@ public class RowTests
             Assert.Equal(Enumerable.Repeat((byte)0x20, 16), File.ReadAllBytes(file).Skip(4 + 16).Take(16));
         }
         finally { Ui.Stop(main); }
-    }
+    });
 
     [Fact]
-    public void DeleteRemovesExactlyTheSelectedRows()
+    public void DeleteRemovesExactlyTheSelectedRows() => Ui.Run(() =>
     {
         var main = Ui.Start();
         try
@@ -52,5 +52,5 @@ public class RowTests
             Assert.Equal(new[] { "A001", "A004" }, Ui.Ids(file));
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }

@@ -36,6 +36,36 @@ static class Ui
 
     public static string Config { get { return Path.Combine(Application.StartupPath, "config.xml"); } }
 
+    /// <summary>A folder of this run's files, kept small so the file dialogs list it quickly.</summary>
+    public static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fixedman-tests", Guid.NewGuid().ToString("N"))).FullName;
+
+    static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+    static System.Threading.Thread uiThread;
+
+    /// <summary>
+    /// Runs a test on the one thread that all tests' windows live on, as the program's windows
+    /// live on its one UI thread (Mono keeps some of its dialogs' state per thread).
+    /// </summary>
+    public static void Run(Action test)
+    {
+        if (uiThread == null)
+        {
+            uiThread = new System.Threading.Thread(() => { foreach (var a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            uiThread.SetApartmentState(System.Threading.ApartmentState.STA);
+            uiThread.Start();
+        }
+        Exception error = null;
+        var done = new System.Threading.ManualResetEventSlim();
+        work.Add(() =>
+        {
+            try { test(); }
+            catch (Exception ex) { error = ex; }
+            finally { done.Set(); }
+        });
+        done.Wait();
+        if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+    }
+
     public static T Get<T>(object o, string name)
     {
         for (Type t = o as Type ?? o.GetType(); t != null; t = t.BaseType)
@@ -80,7 +110,7 @@ static class Ui
     /// <summary>The next modal form of type T that shows is handed to act (posted, so it may open dialogs of its own).</summary>
     public static void Answer<T>(Action<T> act) where T : Form
     {
-        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => act((T)f)));
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T && !(f is MainForm), f => act((T)f)));
         StartTimer();
     }
 
@@ -92,6 +122,9 @@ static class Ui
             f =>
             {
                 var dlg = Get<FileDialog>(f, "owner");
+                // Mono's dialog makes thumbnails of the folder's images on a thread of its own;
+                // closing it before they are done deadlocks
+                Pump(500);
                 Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
                 Get<Button>(dlg, "openSaveButton").PerformClick();
             }));
@@ -197,7 +230,7 @@ static class Ui
     /// <summary>Imports a definition file through XMLを開く.</summary>
     public static void ImportLayout(MainForm main, string layout)
     {
-        string path = Path.Combine(Path.GetTempPath(), "fixedman-" + Guid.NewGuid().ToString("N") + ".xml");
+        string path = Path.Combine(Dir, Guid.NewGuid().ToString("N") + ".xml");
         File.WriteAllText(path, layout);
         AnswerFile(path);
         Click(main, "toolStripMenuItem1");
@@ -216,7 +249,7 @@ static class Ui
             bytes.AddRange(Encoding.ASCII.GetBytes(("N" + id).PadRight(4).Substring(0, 4)));
             n++;
         }
-        string path = Path.Combine(Path.GetTempPath(), "fixedman-" + Guid.NewGuid().ToString("N") + ".dat");
+        string path = Path.Combine(Dir, Guid.NewGuid().ToString("N") + ".dat");
         File.WriteAllBytes(path, bytes.ToArray());
         return path;
     }

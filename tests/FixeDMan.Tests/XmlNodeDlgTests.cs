@@ -39,7 +39,7 @@ public class XmlNodeDlgTests
     }
 
     [Fact]
-    public void EditsKeepTheTreeAndTheXmlAlike()
+    public void EditsKeepTheTreeAndTheXmlAlike() => Ui.Run(() =>
     {
         var main = Ui.Start(Groups, "G1/A");
         try
@@ -91,5 +91,5 @@ public class XmlNodeDlgTests
             Assert.Equal("H1/A2", combo.Text);
         }
         finally { Ui.Stop(main); }
-    }
+    });
 }
