@@ -409,7 +409,17 @@ namespace FixeDMan
 					break;
 				}
         	}
-			dataGridView1.Invoke(new Action(() => dataGridView1.AllowUserToAddRows = true));
+			dataGridView1.Invoke(new Action(() =>
+			    {
+					dataGridView1.AllowUserToAddRows = true;
+					// Under Mono a freshly bound grid has no current cell, which the edit, hex
+					// view and reverse handlers take for granted; the first cell becomes current.
+					if (dataGridView1.CurrentCell == null && bindData.Rows.Count > 0)
+					{
+						dataGridView1.CurrentCell = dataGridView1[0, 0];
+					}
+			    }
+			));
         }
         bool confirmSave()
         {
@@ -788,8 +798,9 @@ namespace FixeDMan
                     {
                         bindData.Rows.RemoveAt(gridRowToDataRow(clipData.rowIndex + i));
                     }
-                    bindData.Rows.InsertAt(insertRow, gridRowToDataRow(++insertIndex));
-                    records[gridRowToDataRow(insertIndex)] = copyData;
+                    // The record goes in ahead of its row, as in 挿入, so the two stay one-to-one.
+                    records.Insert(gridRowToDataRow(++insertIndex), copyData);
+                    bindData.Rows.InsertAt(insertRow, gridRowToDataRow(insertIndex));
                     // When the source lies below the insert point, each insertion pushes it down
                     // one row.
                     if (clipData.rowIndex > dataGridView1.CurrentCell.RowIndex)

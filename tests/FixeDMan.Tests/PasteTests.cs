@@ -64,4 +64,28 @@ public class PasteTests
         }
         finally { Ui.Stop(main); }
     });
+
+    [Fact]
+    public void CopiedRowsAreInsertedAtTheCurrentRowAndSelectAllTakesEveryRow() => Ui.Run(() =>
+    {
+        var main = Ui.Start();
+        try
+        {
+            string file = Ui.DataFile("A001", "A002", "A003");
+            Ui.Drop(main, file);
+            var grid = Ui.Grid(main);
+            SelectRows(grid, 2);
+            Ui.Click(main, "CopyToolStripMenuItem");
+            grid.CurrentCell = grid[0, 0];
+            Ui.Click(main, "InsPasteStripMenuItem");
+            Assert.Equal(new[] { "A003", "A001", "A002", "A003" }, Ui.Column(main, 0));
+            Ui.Click(main, "OverWriteSaveToolStripMenuItem");
+            Assert.Equal(new[] { "A003", "A001", "A002", "A003" }, Ui.Ids(file));
+
+            Ui.Click(main, "SelectAllToolStripMenuItem");
+            Assert.Equal(grid.RowCount * grid.ColumnCount, grid.SelectedCells.Count);
+            Assert.Empty(Ui.Messages);
+        }
+        finally { Ui.Stop(main); }
+    });
 }
