@@ -41,13 +41,12 @@ namespace FixeDMan
             }
 
             // Odd groups get the alternating colour, e.g. index 1 and 3; index 0 and 2 stay white.
-            if ((chkNumber % 2) == 1)
+            // Setting a node's colour repaints it (under Mono every time, which drew without end),
+            // so it is set only when it changes.
+            Color backColor = (chkNumber % 2) == 1 ? this.AlternatingRowColor : Color.White;
+            if (e.Node.BackColor != backColor)
             {
-                e.Node.BackColor = this.AlternatingRowColor;
-            }
-            else
-            {
-                e.Node.BackColor = Color.White;
+                e.Node.BackColor = backColor;
             }
 
             if (e.Node.IsVisible == true)

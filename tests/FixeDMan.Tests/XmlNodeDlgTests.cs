@@ -29,13 +29,13 @@ public class XmlNodeDlgTests
         return p.Length == 1 ? g : g.Nodes.Cast<TreeNode>().First(n => n.Text == p[1]);
     }
 
-    /// <summary>Ends a label edit with a new name: the tree raises AfterLabelEdit, then takes the label.</summary>
+    /// <summary>Edits a label as a user does: the label editor opens, the name is typed and Enter ends it.</summary>
     static void Rename(TreeView tree, string path, string name)
     {
-        var node = Node(tree, path);
-        var e = new NodeLabelEditEventArgs(node, name);
-        Ui.Call(tree, "OnAfterLabelEdit", e);
-        if (!e.CancelEdit) node.Text = name;
+        Node(tree, path).BeginEdit();
+        var box = tree.Controls.OfType<TextBox>().First();
+        box.Text = name;
+        Ui.Call(tree, "LabelEditFinished", box, EventArgs.Empty);
     }
 
     [Fact]
