@@ -125,7 +125,11 @@ static class Ui
                 // Mono's dialog makes thumbnails of the folder's images on a thread of its own;
                 // closing it before they are done deadlocks
                 Pump(500);
-                Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
+                // the folder first, then the name, as the dialog may start in a virtual folder
+                Get<ComboBox>(dlg, "fileNameComboBox").Text = Path.GetDirectoryName(path);
+                Get<Button>(dlg, "openSaveButton").PerformClick();
+                Pump(500);
+                Get<ComboBox>(dlg, "fileNameComboBox").Text = Path.GetFileName(path);
                 Get<Button>(dlg, "openSaveButton").PerformClick();
             }));
         StartTimer();
