@@ -22,6 +22,9 @@ namespace FixeDMan
 			//
 			CancelButton = cancel;
 			AcceptButton = FindNext;
+			// The title set before the first Show may equal the designer's, which raises no
+			// TextChanged, so the replace field is shown or hidden here too.
+			FindDlg_TextChanged(sender, e);
 		}
 
 		void FindDlg_Activated(object sender, EventArgs e)
@@ -56,8 +59,8 @@ namespace FixeDMan
 
 		/// <summary>
 		/// Searches the row of the current cell first, then moves row by row, wrapping at either
-		/// end, until it comes back to the starting row. A row step happens only when no cell in
-		/// the current row matched.
+		/// end, until it comes back to the starting row and has compared the cells of that row it
+		/// skipped at first. A row step happens only when no cell in the current row matched.
 		/// </summary>
 		private void Find(bool next = true){
 			//
@@ -76,6 +79,9 @@ namespace FixeDMan
 				//検索
 				int col = dgv.CurrentCell.ColumnIndex;
 				int row = dgv.CurrentCell.RowIndex;
+				int startCol = col;
+				// After the wrap the start row is scanned once more, up to the start cell.
+				bool again = false;
 				do{
 					//検索処理の実質的な判定部分
 					var lp_findrow = dgv.Rows[row];
@@ -92,7 +98,7 @@ namespace FixeDMan
 							// Moving forward past the last column ends this row's scan; the next
 							// row's first step lands on column 0, so every column is compared.
 							col++;
-							if (col == dgv.ColumnCount){
+							if (col == dgv.ColumnCount || again && col == startCol){
 								col = -1;
 								break;
 							}
@@ -100,7 +106,7 @@ namespace FixeDMan
 							col--;
 							// Moving backward past column 0 ends this row's scan; the next row's
 							// first step lands on the last column.
-							if (col < 0){
+							if (col < 0 || again && col == startCol){
 								col = dgv.ColumnCount;
 								break;
 							}
@@ -160,14 +166,15 @@ namespace FixeDMan
 						if (this.Text == "置換")
 						{
 							// 置換
-							cell.Value = replace(cell.Value.ToString(),
+							string replaced = replace(cell.Value.ToString(),
 							                     FindComboBox.Text,
 							                     ReplaceComboBox.Text,
 							                     comparison);
 
 							// 枠を超えた場合は枠ぎりぎりにする
-							if(cell.Value.ToString().Length > ((DataGridViewTextBoxColumn)dgv.Columns[col]).MaxInputLength)
-								cell.Value = cell.Value.ToString().Remove(((DataGridViewTextBoxColumn)dgv.Columns[col]).MaxInputLength);
+							if(replaced.Length > ((DataGridViewTextBoxColumn)dgv.Columns[col]).MaxInputLength)
+								replaced = replaced.Remove(((DataGridViewTextBoxColumn)dgv.Columns[col]).MaxInputLength);
+							cell.Value = replaced;
 						}
 						
 						// 終了
@@ -180,6 +187,10 @@ namespace FixeDMan
 					// 外側の処理はここから
 					
 					// 行
+					if (again)
+					{
+						break;
+					}
 					if (next)
 					{
 						row++;
@@ -196,8 +207,8 @@ namespace FixeDMan
 							row = dgv.RowCount - 1;
 						}
 					}
-					
-				}while(row!=dgv.CurrentCell.RowIndex);
+					again = row == dgv.CurrentCell.RowIndex;
+				}while(true);
 				
 
 				// 見つからなかったとき

@@ -67,9 +67,10 @@ namespace FixeDMan
                 }
                 else
                 {
-                    // Setting false is the "saved / freshly loaded" state. Undo history is dropped
-                    // and the title loses its asterisk.
+                    // Setting false is the "saved / freshly loaded" state. Undo and redo history
+                    // are dropped and the title loses its asterisk.
                     undoList.Clear();
+                    redoList.Clear();
                 	this.Text = MAIN_TITLE + currentFile;
                 }
                 _changeFlg = value;
@@ -495,7 +496,19 @@ namespace FixeDMan
                     }
                 }
             }
-            saveData.xmlDefine.AppendChild(saveData.xmlDefine.OwnerDocument.ImportNode(xmlFR.GetRoot(), true));
+            XmlNode importRoot = saveData.xmlDefine.OwnerDocument.ImportNode(xmlFR.GetRoot(), true);
+            // A group that exists already takes the imported records; one group per name.
+            if (saveData.xmlDefine[xmlFR.GetRootName()] == null)
+            {
+                saveData.xmlDefine.AppendChild(importRoot);
+            }
+            else
+            {
+                foreach (XmlNode record in importRoot.ChildNodes.Cast<XmlNode>().ToList())
+                {
+                    saveData.xmlDefine[xmlFR.GetRootName()].AppendChild(record);
+                }
+            }
             // Only the names not listed yet are added, so a second import lists each record once.
             NodeNameComboBox.Items.AddRange(xmlFieldReader.MakeVisibleName(saveData.xmlDefine)
                                             .Where(x => !NodeNameComboBox.Items.Contains(x)).ToArray());
@@ -559,6 +572,11 @@ namespace FixeDMan
             {
                 sortedRecords.Add(i, records[gridRowToDataRow(i)]);
             }
+            // Records past viewRowMax have no grid row; they follow the shown ones.
+            for (int i = bindData.Rows.Count; i < records.Count; i++)
+            {
+                sortedRecords.Add(i, records[i]);
+            }
             // FileMode.Create truncates an existing file. The whole file is rewritten from the
             // header and the records.
             using (var sf = new FileStream(currentFile, FileMode.Create))
@@ -595,7 +613,8 @@ namespace FixeDMan
                         // The text, first row and row count are kept so insert-paste can check the
                         // clipboard is unchanged and find the source rows again.
                         clipData.Text = dataGridView1.GetClipboardContent().GetText();
-                        clipData.rowIndex = dataGridView1.SelectedRows[dataGridView1.SelectedRows.Count - 1].Index;
+                        // The topmost selected row, whatever order SelectedRows lists them in.
+                        clipData.rowIndex = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Min(x => x.Index);
                         clipData.rowCount = dataGridView1.SelectedRows.Count;
                         clipData.mode = ClipData.clip_mode.copy;
                     }
@@ -626,10 +645,13 @@ namespace FixeDMan
                 }
                 else
                 {
+                    // The cut text goes to the clipboard before the cells are set to 0.
+                    Clipboard.SetDataObject(dataGridView1.GetClipboardContent());
                     if (dataGridView1.SelectedRows.Count > 0)
                     {
                         clipData.Text = dataGridView1.GetClipboardContent().GetText();
-                        clipData.rowIndex = dataGridView1.SelectedRows[dataGridView1.SelectedRows.Count - 1].Index;
+                        // The topmost selected row, whatever order SelectedRows lists them in.
+                        clipData.rowIndex = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Min(x => x.Index);
                         clipData.rowCount = dataGridView1.SelectedRows.Count;
                         clipData.mode = ClipData.clip_mode.cut;
                     }
@@ -643,7 +665,6 @@ namespace FixeDMan
                             cell.Value = 0;
 	                    }
                     }
-                    Clipboard.SetDataObject(dataGridView1.GetClipboardContent());
                 }
             }
             catch (Exception ex)
@@ -701,21 +722,12 @@ namespace FixeDMan
                 {
                     string[] column = row.Split('\t');
 
-                    // A paste that reaches the new-row placeholder needs a real row first. On an
-                    // empty grid one is added; otherwise moving the current cell commits the
-                    // placeholder.
+                    // A paste that reaches the new-row placeholder needs a real row first. It is
+                    // added at the end with its zero-filled record, as 挿入 adds both.
                     if (dataGridView1.NewRowIndex == rowIndex)
                     {
-
-                        if (rowIndex == 0)
-                        {
-                            bindData.Rows.Add(bindData.NewRow());
-                        }
-                        else
-                        {
-                            dataGridView1.CurrentCell = dataGridView1[colIndex, rowIndex];
-                            bindData.AcceptChanges();
-                        }
+                        records.Add(Enumerable.Repeat((byte)0x00, recordSize).ToArray());
+                        bindData.Rows.Add(bindData.NewRow());
                     }
                     DataGridViewRow dgRow = dataGridView1.Rows[rowIndex];
                     // Cells past the last grid column, or past the end of the pasted line, are
@@ -723,12 +735,15 @@ namespace FixeDMan
                     for (int c = colIndex, p = 0; c < dgRow.Cells.Count && p < column.Length; c++, p++)
                     {
                         XmlNode node = xmlFieldReader.GetFields(saveData.xmlDefine, NodeNameComboBox.Text)[c];
-                        // Any non-String field that does not parse as a whole number is written as
-                        // 0.
+                        // Any non-String field that does not parse as a whole number (a floating
+                        // number for Float) is written as 0.
                         if (node.Attributes["datatype"].Value != "String")
                         {
                             BigInteger panResult;
-                            if (!BigInteger.TryParse(column[p], out panResult))
+                            double floatResult;
+                            if (node.Attributes["datatype"].Value == "Float"
+                                ? !double.TryParse(column[p], out floatResult)
+                                : !BigInteger.TryParse(column[p], out panResult))
                             {
                                 column[p] = "0";
                             }
@@ -749,6 +764,11 @@ namespace FixeDMan
                         }
                     }
                     rowIndex++;
+                }
+                // A cut moves its rows once; later pastes only paste.
+                if (clipData.mode == ClipData.clip_mode.cut)
+                {
+                    clipData = new ClipData();
                 }
             }
             catch (Exception ex)
@@ -789,14 +809,21 @@ namespace FixeDMan
                 changeFlg = true;
                 for (int i = 0; i < clipData.rowCount; i++)
                 {
+                    // Each cut source removed moves the next one up into its place.
+                    int srcIndex = clipData.rowIndex + (clipData.mode == ClipData.clip_mode.cut ? 0 : i);
                     // The record is deep-copied so the new row never shares a byte array with its
                     // source.
-                    byte[] copyData = DeepCopyHelper.DeepCopy(records[gridRowToDataRow(clipData.rowIndex + i)]);
+                    byte[] copyData = DeepCopyHelper.DeepCopy(records[gridRowToDataRow(srcIndex)]);
                     DataRow insertRow = bindData.NewRow();
-                    insertRow.ItemArray = bindData.Rows[gridRowToDataRow(clipData.rowIndex + i)].ItemArray;
+                    insertRow.ItemArray = bindData.Rows[gridRowToDataRow(srcIndex)].ItemArray;
                     if (clipData.mode == ClipData.clip_mode.cut)
                     {
-                        bindData.Rows.RemoveAt(gridRowToDataRow(clipData.rowIndex + i));
+                        bindData.Rows.RemoveAt(gridRowToDataRow(srcIndex));
+                        // A source above the insert point moves it up one row, as in 貼り付け.
+                        if (srcIndex <= insertIndex)
+                        {
+                            insertIndex--;
+                        }
                     }
                     // The record goes in ahead of its row, as in 挿入, so the two stay one-to-one.
                     records.Insert(gridRowToDataRow(++insertIndex), copyData);
@@ -807,6 +834,11 @@ namespace FixeDMan
                     {
                         clipData.rowIndex++;
                     }
+                }
+                // A cut moves its rows once.
+                if (clipData.mode == ClipData.clip_mode.cut)
+                {
+                    clipData = new ClipData();
                 }
             }
             catch (Exception ex)
@@ -846,7 +878,8 @@ namespace FixeDMan
             catch (Exception ex)
             {
                 MessageBox.Show("エラー:" + ex.Message);
-                bindData = null;
+                bindData?.Clear();
+                setCurrentFile(String.Empty);
             }
         }
         /// <summary>
@@ -1409,6 +1442,14 @@ namespace FixeDMan
         void SelectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dataGridView1.SelectAll();
+            // The new-row line is no row to copy or delete.
+            if (dataGridView1.NewRowIndex >= 0)
+            {
+                foreach (DataGridViewCell cell in dataGridView1.Rows[dataGridView1.NewRowIndex].Cells)
+                {
+                    cell.Selected = false;
+                }
+            }
         }
         /// <summary>
         /// セル描画
@@ -1437,15 +1478,25 @@ namespace FixeDMan
         {
             try
             {
-                if (dataGridView1.CurrentRow == null)
+                // With no current row (a new or cleared grid under Mono) the record goes at the
+                // new-row line, the end.
+                int rowIndex = dataGridView1.CurrentRow == null ? dataGridView1.NewRowIndex : dataGridView1.CurrentRow.Index;
+                if (rowIndex < 0)
                 {
                     return;
                 }
                 changeFlg = true;
                 // An inserted record starts as recordSize space bytes.
                 byte[] data = Enumerable.Repeat((byte)0x20, recordSize).ToArray();
-                records.Insert(gridRowToDataRow(dataGridView1.CurrentRow.Index), data);
-                bindData.Rows.InsertAt(bindData.NewRow(), gridRowToDataRow(dataGridView1.CurrentRow.Index));
+                records.Insert(gridRowToDataRow(rowIndex), data);
+                // The first row of an empty table is bound from records as on load: under Mono a
+                // row added beside the new-row line then takes that line's place.
+                if (bindData.Rows.Count == 0)
+                {
+                    setRows();
+                    return;
+                }
+                bindData.Rows.InsertAt(bindData.NewRow(), gridRowToDataRow(rowIndex));
             }
             catch (Exception ex)
             {
@@ -1464,19 +1515,31 @@ namespace FixeDMan
                     return;
                 }
                 changeFlg = true;
+                int col = dataGridView1.CurrentCell.ColumnIndex;
+                int row = dataGridView1.CurrentCell.RowIndex;
+                List<int> rowIndexes = dataGridView1.SelectedCells.Cast<DataGridViewCell>()
+                    .Select(x => x.RowIndex).Distinct().OrderByDescending(x => x).ToList();
+                // The cursor leaves the rows first: under Mono a removed current row puts it on
+                // the new-row line, which then starts a row of its own.
+                dataGridView1.CurrentCell = null;
                 // Each selected row is removed once, from the bottom up, so the rows still to
                 // remove keep their index (under Mono a removed row's cells keep their old one).
-                foreach (int rowIndex in dataGridView1.SelectedCells.Cast<DataGridViewCell>()
-                         .Select(x => x.RowIndex).Distinct().OrderByDescending(x => x).ToList())
+                foreach (int rowIndex in rowIndexes)
                 {
-                    // Header cells have a negative row index and are skipped.
-                    if (rowIndex < 0)
+                    // Header cells have a negative row index and are skipped, as is the new-row
+                    // line, which has no record.
+                    if (rowIndex < 0 || rowIndex == dataGridView1.NewRowIndex)
                     {
                         continue;
                     }
                     // Removing the bound row raises RowsRemoved, which removes the matching
                     // record.
                     bindData.Rows.RemoveAt(gridRowToDataRow(rowIndex));
+                }
+                // The cursor goes back to its place, or to the last row if that is gone.
+                if (bindData.Rows.Count > 0)
+                {
+                    dataGridView1.CurrentCell = dataGridView1[col, Math.Min(row, bindData.Rows.Count - 1)];
                 }
             }
             catch (Exception ex)
@@ -1848,7 +1911,11 @@ namespace FixeDMan
                 printPreviewDialog1.Document = printDocument1;
                 printRowIndex = 0;
                 printColIndex = 0;
+                // The preview sets its own controller on the document; the print controller is
+                // put back after it (under Mono the next 印刷 would draw into the preview).
+                System.Drawing.Printing.PrintController controller = printDocument1.PrintController;
                 printPreviewDialog1.ShowDialog();
+                printDocument1.PrintController = controller;
             }
             catch (Exception ex)
             {
@@ -2120,6 +2187,12 @@ namespace FixeDMan
                 // A grid that rebinds its rows (under Mono, AcceptChanges in paste does) removes
                 // them all at once; that is no deletion of records either.
                 if(dataGridView1.RowCount == 0 || e.RowCount > 1)
+                {
+                    return;
+                }
+                // The new-row line has no record (Mono removes it, and adds it again, as rows
+                // change).
+                if (e.RowIndex >= records.Count)
                 {
                     return;
                 }

@@ -96,6 +96,7 @@ namespace FixeDMan
 				if(changing) return;
 				changing = true;
 				ColumnComboBox.SelectedIndex=Decimal.ToInt32(colmnNumUpDown.Value)-1;
+				saveComboText = ColumnComboBox.Text;
 				System.Xml.XmlNode node =	xmlFieldReader.GetFields(MainForm.saveData.xmlDefine,MainForm.saveData.selectedXml)[ColumnComboBox.SelectedIndex];
 				StartUpDown.Value = int.Parse(node.Attributes["start"].Value);
 				changing = false;
@@ -134,6 +135,7 @@ namespace FixeDMan
 				
 				// セット
 				ColumnComboBox.SelectedIndex=cnt<=ColumnComboBox.Items.Count-1?cnt:ColumnComboBox.Items.Count-1;
+				saveComboText = ColumnComboBox.Text;
 				colmnNumUpDown.Value=ColumnComboBox.SelectedIndex+1;
 				changing = false;
 			}

@@ -169,8 +169,9 @@ namespace FixeDMan
 
                 if (e.Data.GetDataPresent(typeof(System.Windows.Forms.TreeNode)))
                 {
-                    // KeyState bit 8 is the Ctrl key, which selects Copy when Copy is allowed.
-                    if ((e.KeyState & 8) == 8 &&
+                    // The Ctrl key selects Copy when Copy is allowed. It is read from ModifierKeys,
+                    // as Mono's drag events report no keys held in KeyState.
+                    if ((Control.ModifierKeys & Keys.Control) == Keys.Control &&
                             (e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
                     {
                         // Ctrlキーが押されていればCopy
@@ -313,7 +314,7 @@ namespace FixeDMan
                         ite.srcNode = sourceNode;
                         // Move is reported when Ctrl is not held and Move is allowed, mirroring
                         // the choice made in OnDragOver.
-                        ite.Move = ((drgevent.KeyState & 8) != 8 &&
+                        ite.Move = ((Control.ModifierKeys & Keys.Control) != Keys.Control &&
                                (drgevent.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move);
                         // Raised with no null check, so at least one handler must be attached
                         // before any drop, or this throws and the catch shows it.

@@ -343,8 +343,8 @@ namespace FixeDMan
 				
 					xmlFieldReader.renameElement(tempElement,sts,p.Text,e.Label);
 					// Selection paths have the form "group/field". Only the local copy is updated,
-					// and it is written back on OK.
-					if(MainForm.saveData.selectedXml == string.Join("/",sts) ){
+					// and it is written back on OK; an earlier rename in this dialog is already in it.
+					if(selectedXml == string.Join("/",sts) ){
 						selectedXml = p.Text + "/" + e.Label;
 					}
 				}
@@ -363,8 +363,8 @@ namespace FixeDMan
 					xmlFieldReader.renameParent(tempElement,e.Node.Text,e.Label);
 					// The saved selection is assumed to hold exactly one "/" so that index 1 is
 					// the field name.
-					if(MainForm.saveData.selectedXml.Split('/')[0] == e.Node.Text){
-						selectedXml = e.Label +"/"+ MainForm.saveData.selectedXml.Split('/')[1];
+					if(selectedXml.Split('/')[0] == e.Node.Text){
+						selectedXml = e.Label +"/"+ selectedXml.Split('/')[1];
 					}
 				}
 				
@@ -412,9 +412,14 @@ namespace FixeDMan
 					// A group dropped onto a field is placed directly after that field's group.
 					tempElement.InsertAfter(node, (XmlNode)tempElement[e.targetNode.Parent.Text]);
 				}
+				else if (e.srcNode.Parent == null)
+				{
+					// A group dropped onto a group goes before it, as in the tree.
+					tempElement.InsertBefore(node, tempElement[e.targetNode.Text]);
+				}
 				else
 				{
-					// Dropped onto a group, the node becomes its first child. When the group is
+					// A record dropped onto a group becomes its first child. When the group is
 					// empty, ChildNodes[0] is null and InsertBefore appends instead.
 					tempElement[e.targetNode.Text].InsertBefore(node, tempElement[e.targetNode.Text].ChildNodes[0]);
 				}

@@ -56,9 +56,9 @@ namespace FixeDMan
             comboBoxSeqCol.DisplayMember = "name";
             comboBoxSeqCol.ValueMember = "ID" ;
             comboBoxSeqCol.DataSource = tbl;
-            CopySrcUpDown.Value = (rowIndex + 1);
             CopySrcUpDown.Minimum = 1;
             CopySrcUpDown.Maximum = MainForm.records.Count + 1;
+            CopySrcUpDown.Value = (rowIndex + 1);
         }
 
         private void recordMaker_Load(object sender, EventArgs e)

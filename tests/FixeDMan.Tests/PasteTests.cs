@@ -30,10 +30,9 @@ public class PasteTests
             Assert.Empty(Ui.Messages);
             Ui.Click(main, "OverWriteSaveToolStripMenuItem");
             Assert.Equal(new[] { "A001", "A002", "A001", "A002" }, Ui.Ids(file));
-            // QTY and CNT are pasted into their bytes; RATE's "1.5" is no whole number, so 0 as the code says
-            Assert.Equal(MainForm.records[0].Take(8), MainForm.records[2].Take(8));
-            Assert.Equal(MainForm.records[1].Take(8), MainForm.records[3].Take(8));
-            Assert.Equal(new byte[4], MainForm.records[2].Skip(8).Take(4));
+            // every field, the Float RATE too, is pasted into its bytes
+            Assert.Equal(MainForm.records[0], MainForm.records[2]);
+            Assert.Equal(MainForm.records[1], MainForm.records[3]);
 
             Clipboard.SetText("X9\tabc");
             grid.CurrentCell = grid[0, 3];
@@ -66,6 +65,46 @@ public class PasteTests
     });
 
     [Fact]
+    public void CutRowsMoveOnceFromTheTopSelectedRowAndCutCellsKeepTheirText() => Ui.Run(() =>
+    {
+        var main = Ui.Start();
+        try
+        {
+            string file = Ui.DataFile("A001", "A002", "A003", "A004", "A005");
+            Ui.Drop(main, file);
+            var grid = Ui.Grid(main);
+            SelectRows(grid, 3, 4);
+            Ui.Click(main, "CutToolStripMenuItem");
+            grid.CurrentCell = grid[0, 0];
+            Ui.Click(main, "InsPasteStripMenuItem");
+            Assert.Equal(new[] { "A004", "A005", "A001", "A002", "A003" }, Ui.Column(main, 0));
+            SelectRows(grid, 0);
+            Ui.Click(main, "CutToolStripMenuItem");
+            grid.CurrentCell = grid[0, 3];
+            Ui.Click(main, "InsPasteStripMenuItem");
+            Assert.Equal(new[] { "A005", "A001", "A004", "A002", "A003" }, Ui.Column(main, 0));
+
+            SelectRows(grid, 3, 4);
+            Ui.Click(main, "CutToolStripMenuItem");
+            grid.CurrentCell = grid[0, 0];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            grid.CurrentCell = grid[0, 0];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            Assert.Empty(Ui.Messages);
+            Ui.Click(main, "OverWriteSaveToolStripMenuItem");
+            Assert.Equal(new[] { "A002", "A003", "A004" }, Ui.Ids(file));
+
+            grid.CurrentCell = grid[0, 2];
+            grid.ClearSelection();
+            grid[0, 2].Selected = true;
+            Ui.Click(main, "CutToolStripMenuItem");
+            Assert.Equal("A004", Clipboard.GetText());
+            Assert.Equal("0", Ui.Column(main, 0)[2].Trim());
+        }
+        finally { Ui.Stop(main); }
+    });
+
+    [Fact]
     public void CopiedRowsAreInsertedAtTheCurrentRowAndSelectAllTakesEveryRow() => Ui.Run(() =>
     {
         var main = Ui.Start();
@@ -83,7 +122,8 @@ public class PasteTests
             Assert.Equal(new[] { "A003", "A001", "A002", "A003" }, Ui.Ids(file));
 
             Ui.Click(main, "SelectAllToolStripMenuItem");
-            Assert.Equal(grid.RowCount * grid.ColumnCount, grid.SelectedCells.Count);
+            // every row but the new-row line
+            Assert.Equal((grid.RowCount - 1) * grid.ColumnCount, grid.SelectedCells.Count);
             Assert.Empty(Ui.Messages);
         }
         finally { Ui.Stop(main); }

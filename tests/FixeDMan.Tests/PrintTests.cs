@@ -54,6 +54,15 @@ public class PrintTests
             Assert.Equal(bandEnds.Distinct().OrderBy(c => c), bandEnds);
             Assert.Equal(8, bandEnds.Last());
             Assert.Equal(Enumerable.Repeat(1, pages.Count - 1).Concat(new[] { 0 }), pages.Select(p => p[2]));
+
+            // 印刷 after the preview reaches the printer
+            string pdf = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), "PDF");
+            int before = Directory.Exists(pdf) ? Directory.GetFiles(pdf).Length : 0;
+            Ui.AnswerPrint();
+            Ui.Click(main, "PrintStripMenuItem");
+            Assert.Empty(Ui.Messages);
+            for (int i = 0; i < 100 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf).Length == before); i++) Ui.Pump(100);
+            Assert.Equal(before + 1, Directory.GetFiles(pdf).Length);
         }
         finally { Ui.Stop(main); }
     });

@@ -69,4 +69,27 @@ public class RecordMakerTests
         }
         finally { Ui.Stop(main); }
     });
+
+    [Fact]
+    public void OpensOnARowPastTheHundredthWithItAsCopySource() => Ui.Run(() =>
+    {
+        var main = Ui.Start(Layout, "Gen/Rec");
+        try
+        {
+            string file = Path.Combine(Ui.Dir, "many.dat");
+            File.WriteAllBytes(file, new byte[108 * 22]);
+            Ui.Drop(main, file);
+            Ui.Grid(main).CurrentCell = Ui.Grid(main)[0, 104];
+            decimal source = 0;
+            Ui.Answer<recordMaker>(dlg =>
+            {
+                source = Ui.Get<NumericUpDown>(dlg, "CopySrcUpDown").Value;
+                dlg.Close();
+            });
+            Ui.Click(main, "RecordMakerMenuItem");
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(105, source);
+        }
+        finally { Ui.Stop(main); }
+    });
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using FixeDMan;
@@ -50,6 +51,52 @@ public class RowTests
             Assert.Equal(new[] { "A001", "A004" }, Ui.Column(main, 0));
             Save(main);
             Assert.Equal(new[] { "A001", "A004" }, Ui.Ids(file));
+
+            // the last row, then every row: the new-row line is neither deleted nor a record
+            grid.CurrentCell = grid[0, 1];
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Ui.Click(main, "DeleteToolStripMenuItem");
+            Save(main);
+            Assert.Equal(new[] { "A001" }, Ui.Ids(file));
+            Ui.Click(main, "SelectAllToolStripMenuItem");
+            Ui.Click(main, "DeleteToolStripMenuItem");
+            Save(main);
+            Assert.Equal(4, new FileInfo(file).Length);
+            Assert.Empty(Ui.Messages);
+        }
+        finally { Ui.Stop(main); }
+    });
+
+    [Fact]
+    public void NewFileTakesAnInsertedRecordAndPastesPastTheLastRowAddRecords() => Ui.Run(() =>
+    {
+        var main = Ui.Start();
+        try
+        {
+            Ui.Drop(main, Ui.DataFile("A001", "A002", "A003"));
+            var grid = Ui.Grid(main);
+            grid.CurrentCell = grid[0, 0];
+            grid.ClearSelection();
+            for (int r = 0; r < 3; r++) grid.Rows[r].Selected = true;
+            Ui.Click(main, "CopyToolStripMenuItem");
+            grid.CurrentCell = grid[0, 2];
+            Ui.Click(main, "PasteToolStripMenuItem");
+            Assert.Equal(new[] { "A001", "A002", "A001", "A002", "A003" }, Ui.Column(main, 0));
+            Assert.Equal(MainForm.records[1], MainForm.records[3]);
+            Assert.Equal(5, MainForm.records.Count);
+
+            Ui.MessageAnswer = DialogResult.No;
+            Ui.Click(main, "NewtoolStripMenuItem");
+            Ui.Click(main, "NewtoolStripMenuItem");
+            Ui.Click(main, "InsertToolStripMenuItem");
+            Ui.Type(main, 0, 0, "Z1");
+            string file = Path.Combine(Ui.Dir, System.Guid.NewGuid().ToString("N") + ".dat");
+            Ui.AnswerFile(file);
+            Save(main);
+            Assert.Equal(new[] { "ファイルは変更されています。保存しますか？" }, Ui.Messages);
+            byte[] expected = new byte[4].Concat(Encoding.ASCII.GetBytes("Z1")).Concat(Enumerable.Repeat((byte)0x20, 14)).ToArray();
+            Assert.Equal(expected, File.ReadAllBytes(file));
         }
         finally { Ui.Stop(main); }
     });

@@ -125,14 +125,34 @@ static class Ui
                 // Mono's dialog makes thumbnails of the folder's images on a thread of its own;
                 // closing it before they are done deadlocks
                 Pump(500);
-                // the folder first, then the name, as the dialog may start in a virtual folder
-                Get<ComboBox>(dlg, "fileNameComboBox").Text = Path.GetDirectoryName(path);
-                Get<Button>(dlg, "openSaveButton").PerformClick();
-                Pump(500);
-                Get<ComboBox>(dlg, "fileNameComboBox").Text = Path.GetFileName(path);
+                // the folder first, then the name, as the dialog may start in a virtual folder;
+                // the save dialog takes a whole path (and would keep a folder as the file name)
+                if (!(dlg is SaveFileDialog))
+                {
+                    Get<ComboBox>(dlg, "fileNameComboBox").Text = Path.GetDirectoryName(path);
+                    Get<Button>(dlg, "openSaveButton").PerformClick();
+                    Pump(500);
+                }
+                Get<ComboBox>(dlg, "fileNameComboBox").Text = dlg is SaveFileDialog ? path : Path.GetFileName(path);
                 Get<Button>(dlg, "openSaveButton").PerformClick();
             }));
         StartTimer();
+    }
+
+    /// <summary>The next print dialog gets its print button clicked.</summary>
+    public static void AnswerPrint()
+    {
+        answers.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(
+            f => Get<object>(f, "owner") is PrintDialog,
+            f => Get<Button>(Get<PrintDialog>(f, "owner"), "accept_button").PerformClick()));
+        StartTimer();
+    }
+
+    /// <summary>Holds the Ctrl key down or lets it go, as Mono's keyboard state records it.</summary>
+    public static void HoldCtrl(bool down)
+    {
+        object keyboard = Get<object>(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11"), "Keyboard");
+        Get<byte[]>(keyboard, "key_state_table")[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
     }
 
     static void StartTimer()

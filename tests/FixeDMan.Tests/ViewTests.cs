@@ -54,9 +54,15 @@ public class ViewTests
         {
             Ui.Drop(main, Ui.DataFile("A001", "A002"));
             var grid = Ui.Grid(main);
-            grid.CurrentCell = grid[0, 1];
+            grid.CurrentCell = grid[3, 1];
             Ui.Click(main, "MoveColumnMenuItem");
             var dlg = Ui.Get<MoveColumnDlg>(main, "moveDlg");
+            // an unknown name keeps the column chosen
+            var name = Ui.Get<ComboBox>(dlg, "ColumnComboBox");
+            name.Text = "zzz";
+            Ui.Call(name, "OnTextUpdate", System.EventArgs.Empty);
+            Assert.Equal("RATE", name.Text);
+            Assert.Equal(4, Ui.Get<NumericUpDown>(dlg, "colmnNumUpDown").Value);
             Ui.Get<NumericUpDown>(dlg, "colmnNumUpDown").Value = 3;
             Assert.Equal("CNT", Ui.Get<ComboBox>(dlg, "ColumnComboBox").Text);
             Ui.Get<NumericUpDown>(dlg, "StartUpDown").Value = 8;

@@ -9,7 +9,7 @@ using FixeDMan;
 public class XmlNodeDlgTests
 {
     const string Groups =
-        "<G1><A RecordOffset=\"4\" BigEndian=\"true\"><field name=\"f\" start=\"1\" byte=\"1\" attribute=\"X\" datatype=\"String\" value=\"\" /></A><B /><C /></G1>" +
+        "<G1><A /><B RecordOffset=\"4\" BigEndian=\"true\"><field name=\"f\" start=\"1\" byte=\"1\" attribute=\"X\" datatype=\"String\" value=\"\" /></B><C /></G1>" +
         "<G2><D /><E /></G2>";
 
     static string Tree(TreeView tree)
@@ -38,10 +38,18 @@ public class XmlNodeDlgTests
         Ui.Call(tree, "LabelEditFinished", box, EventArgs.Empty);
     }
 
+    /// <summary>Drops one node on another, as the mouse does at the end of a drag.</summary>
+    static void Drop(TreeView tree, string path, string onto)
+    {
+        var target = Node(tree, onto);
+        var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+        Ui.Call(tree, "OnDragDrop", new DragEventArgs(new DataObject(Node(tree, path)), 0, at.X, at.Y, DragDropEffects.All, DragDropEffects.Copy));
+    }
+
     [Fact]
     public void EditsKeepTheTreeAndTheXmlAlike() => Ui.Run(() =>
     {
-        var main = Ui.Start(Groups, "G1/A");
+        var main = Ui.Start(Groups, "G1/B");
         try
         {
             Ui.Answer<RecordSetting>(setting =>
@@ -65,19 +73,26 @@ public class XmlNodeDlgTests
                     step("G2", "DownButton", "G1{A,B,C} G2{D,E}");
                     step("G2/E", "RemoveButton", "G1{A,B,C} G2{D}");
 
-                    Rename(tree, "G1/A", "A2");
+                    // the selected record, then its group
+                    Rename(tree, "G1/B", "B2");
                     Rename(tree, "G1", "H1");
-                    Assert.Equal("H1{A2,B,C} G2{D}", Tree(tree));
-                    Assert.Equal("H1{A2,B,C} G2{D}", Xml(xml));
-                    Assert.Equal("true", ((XmlElement)xml["H1"]["A2"]).GetAttribute("BigEndian"));
-                    Assert.Equal(1, xml["H1"]["A2"].ChildNodes.Count);
+                    Assert.Equal("H1{A,B2,C} G2{D}", Tree(tree));
+                    Assert.Equal("H1{A,B2,C} G2{D}", Xml(xml));
+                    Assert.Equal("true", ((XmlElement)xml["H1"]["B2"]).GetAttribute("BigEndian"));
+                    Assert.Equal(1, xml["H1"]["B2"].ChildNodes.Count);
 
-                    var drop = Node(tree, "G2/D");
-                    var at = tree.PointToScreen(new System.Drawing.Point(drop.Bounds.X + 2, drop.Bounds.Y + 2));
-                    var data = new DataObject(Node(tree, "H1/B"));
-                    Ui.Call(tree, "OnDragDrop", new DragEventArgs(data, 8, at.X, at.Y, DragDropEffects.All, DragDropEffects.Copy));
-                    Assert.Equal("H1{A2,B,C} G2{D,B}", Tree(tree));
-                    Assert.Equal("H1{A2,B,C} G2{D,B}", Xml(xml));
+                    // a Ctrl-drag copies, read from the keys held as Mono's drag events carry none
+                    Ui.HoldCtrl(true);
+                    try { Drop(tree, "H1/B2", "G2/D"); }
+                    finally { Ui.HoldCtrl(false); }
+                    Assert.Equal("H1{A,B2,C} G2{D,B2}", Tree(tree));
+                    Assert.Equal("H1{A,B2,C} G2{D,B2}", Xml(xml));
+                    // a group dragged onto a group goes before it; the tree then removes the moved node
+                    var moved = Node(tree, "G2");
+                    Drop(tree, "G2", "H1");
+                    moved.Remove();
+                    Assert.Equal("G2{D,B2} H1{A,B2,C}", Tree(tree));
+                    Assert.Equal("G2{D,B2} H1{A,B2,C}", Xml(xml));
 
                     Ui.Get<Button>(dlg, "OKButtion").PerformClick();
                 });
@@ -87,8 +102,8 @@ public class XmlNodeDlgTests
             Ui.Click(main, "RecordSettingMenuItem");
             Assert.Empty(Ui.Messages);
             var combo = Ui.Get<ToolStripComboBox>(main, "NodeNameComboBox");
-            Assert.Equal(new[] { "H1/A2", "H1/B", "H1/C", "G2/D", "G2/B" }, combo.Items.Cast<string>());
-            Assert.Equal("H1/A2", combo.Text);
+            Assert.Equal(new[] { "G2/D", "G2/B2", "H1/A", "H1/B2", "H1/C" }, combo.Items.Cast<string>());
+            Assert.Equal("H1/B2", combo.Text);
         }
         finally { Ui.Stop(main); }
     });
