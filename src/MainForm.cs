@@ -573,7 +573,7 @@ namespace FixeDMan
                 sortedRecords.Add(i, records[gridRowToDataRow(i)]);
             }
             // Records past viewRowMax have no grid row; they follow the shown ones.
-            for (int i = bindData.Rows.Count; i < records.Count; i++)
+            for (int i = sortedRecords.Count; i < records.Count; i++)
             {
                 sortedRecords.Add(i, records[i]);
             }
@@ -887,6 +887,12 @@ namespace FixeDMan
         /// </summary>
         void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            // Under Mono the new-row line shows no value; CellEndEdit writes it once the row is
+            // committed.
+            if (e.RowIndex == dataGridView1.NewRowIndex)
+            {
+                return;
+            }
             // Setting the padded value below raises this event again; that inner call does nothing,
             // so one edit writes the record and pushes one undo step.
             if (cellWriting)
@@ -2239,6 +2245,22 @@ namespace FixeDMan
             }
         }
         
+        /// <summary>
+        /// 新規行の確定
+        /// </summary>
+        void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono's EndEdit never commits the pending row of the new-row line to the table. The
+            // program commits it with its zero-filled record, and writes the value into the
+            // record once the row shows it (under Mono the new-row line shows no value).
+            if (e.RowIndex == dataGridView1.NewRowIndex)
+            {
+                changeFlg = true;
+                records.Add(Enumerable.Repeat((byte)0x00, recordSize).ToArray());
+                ((CurrencyManager)BindingContext[dataGridView1.DataSource, dataGridView1.DataMember]).EndCurrentEdit();
+                BeginInvoke(new Action(() => dataGridView1_CellValueChanged(sender, e)));
+            }
+        }
 
         /// <summary>
         /// 行ヘッダ　コンテキストメニュー対策（未確定行のコンテキストメニューが表示されない問題）

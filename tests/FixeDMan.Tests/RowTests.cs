@@ -69,6 +69,33 @@ public class RowTests
     });
 
     [Fact]
+    public void ARowTypedIntoTheNewRowLineIsSavedWithItsValue() => Ui.Run(() =>
+    {
+        var main = Ui.Start();
+        try
+        {
+            string file = Ui.DataFile("A001", "A002", "A003");
+            Ui.Drop(main, file);
+            var grid = Ui.Grid(main);
+            // a click into the new-row line, typing, and Enter as the editor hands it on
+            var cell = grid.GetCellDisplayRectangle(0, grid.NewRowIndex, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0);
+            Ui.Call(grid, "OnMouseDown", click);
+            Ui.Call(grid, "OnMouseUp", click);
+            Ui.Pump(100);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Z1";
+            Ui.Call(grid, "ProcessDialogKey", Keys.Return);
+            Ui.Pump();
+            Save(main);
+            Assert.Equal(new[] { "A001", "A002", "A003", "Z1  " }, Ui.Ids(file));
+            Assert.Equal(new byte[12], File.ReadAllBytes(file).Skip(4 + 3 * 16 + 4));
+            Assert.Empty(Ui.Messages);
+        }
+        finally { Ui.Stop(main); }
+    });
+
+    [Fact]
     public void NewFileTakesAnInsertedRecordAndPastesPastTheLastRowAddRecords() => Ui.Run(() =>
     {
         var main = Ui.Start();
