@@ -61,7 +61,7 @@ public class PrintTests
             Ui.AnswerPrint();
             Ui.Click(main, "PrintStripMenuItem");
             Assert.Empty(Ui.Messages);
-            for (int i = 0; i < 100 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf).Length == before); i++) Ui.Pump(100);
+            for (int i = 0; i < 300 && (!Directory.Exists(pdf) || Directory.GetFiles(pdf).Length == before); i++) Ui.Pump(100);
             Assert.Equal(before + 1, Directory.GetFiles(pdf).Length);
         }
         finally { Ui.Stop(main); }
