@@ -139,9 +139,9 @@ namespace FixeDMan
 								// 置換
 								if (this.Text == "置換")
 								{
-									// A whole-cell match replaces the entire value, with no length
-									// trimming.
-									cell.Value = ReplaceComboBox.Text;
+									// A whole-cell match replaces the entire value, cut to the
+									// column's limit as a partial-match replace is.
+									cell.Value = util.safeSubString(ReplaceComboBox.Text, ((DataGridViewTextBoxColumn)dgv.Columns[col]).MaxInputLength);
 								}
 								
 								// 終了

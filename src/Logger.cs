@@ -15,7 +15,7 @@ namespace FixeDMan
         public Logger(string filePath, string prjCd)
         {
             // The directory must already exist; the logger does not create it.
-            string dirPath = Path.GetDirectoryName(filePath);
+            string dirPath = Path.GetDirectoryName(Path.GetFullPath(filePath));
 
             if (!Directory.Exists(dirPath))
             {

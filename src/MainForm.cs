@@ -432,10 +432,15 @@ namespace FixeDMan
                 switch(result)
                 {
                     case DialogResult.Yes:
-                        // Without a file name, Yes goes through Save As.
+                        // Without a file name, Yes goes through Save As; a Save As that was
+                        // cancelled or failed leaves the file changed, and the caller stops.
                         if (String.IsNullOrEmpty(currentFile))
                         {
                             SaveAsToolStripMenuItem_Click(null, null);
+                            if (changeFlg)
+                            {
+                                return false;
+                            }
                         }
                         else
                         {
@@ -641,7 +646,7 @@ namespace FixeDMan
                 {
                     var editCtrl = (DataGridViewTextBoxEditingControl)dataGridView1.EditingControl;
                     Clipboard.SetDataObject(editCtrl.SelectedText.ToString());
-                    editCtrl.Text = editCtrl.Text.Remove(editCtrl.Text.IndexOf(editCtrl.SelectedText), editCtrl.SelectedText.Length);
+                    editCtrl.Text = editCtrl.Text.Remove(editCtrl.SelectionStart, editCtrl.SelectionLength);
                 }
                 else
                 {
@@ -1361,6 +1366,7 @@ namespace FixeDMan
 				                     	).Height + 22);
 					i++;
 				}
+            	g.Dispose();
             	dataGridView1.Invoke(new Action(() =>
 			    {
 					dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
@@ -1636,11 +1642,10 @@ namespace FixeDMan
                     // In hex view a selection is cleared first, so a key never replaces several
                     // characters.
                     tb.SelectionLength = 0;
-                    if (e.KeyChar != Convert.ToChar(Keys.Delete))
+                    if (e.KeyChar != Convert.ToChar(Keys.Back))
                     {
-                        // Only characters from '0' to 'f' in code order pass, and they are stored
-                        // upper-case.
-                        if ((e.KeyChar < '0' || e.KeyChar > 'f'))
+                        // Only hex digits pass, and they are stored upper-case.
+                        if (!Uri.IsHexDigit(e.KeyChar))
                         {
                             e.Handled = true;
                         }
@@ -1936,6 +1941,8 @@ namespace FixeDMan
             try
 	        {
 	            SolidBrush sb = new SolidBrush(Color.Black);
+	            //１０はフォントのポイント数です。
+	            Font font = new Font("Century Gothic", 10);
 	            //ページに描画する上端位置を算出
 	            int y = printDocument1.PrinterSettings.DefaultPageSettings.Margins.Top;
 	            
@@ -1958,9 +1965,8 @@ namespace FixeDMan
 		                break;
 		            }
 		            //列ヘッダセルを描画
-		            //１０はフォントのポイント数です。
 		            // NoClip: under Mono a clipped string is dropped from the printed page.
-		            e.Graphics.DrawString(gridCol.HeaderText, new Font("Century Gothic", 10), sb, rect2, new StringFormat(StringFormatFlags.NoClip));
+		            e.Graphics.DrawString(gridCol.HeaderText, font, sb, rect2, new StringFormat(StringFormatFlags.NoClip));
 		            e.Graphics.DrawRectangle(Pens.Black, rect2);
 		            //ページに描画する左端位置を、列ヘッダセルの幅の分ずらす
 		            x += gridCol.Width;
@@ -1995,7 +2001,7 @@ namespace FixeDMan
 		                    break;
 		                }
 		                //セルを描画
-		                e.Graphics.DrawString(cellText, new Font("Century Gothic", 10), sb, rect1, new StringFormat(StringFormatFlags.NoClip));
+		                e.Graphics.DrawString(cellText, font, sb, rect1, new StringFormat(StringFormatFlags.NoClip));
 		                e.Graphics.DrawRectangle(Pens.Black, rect1);
 		                //ページに描画する左端位置を、セルの幅の分だけ右にずらす
 		                x += gridCell.Size.Width;
@@ -2022,6 +2028,8 @@ namespace FixeDMan
 
 		        // Printing ends when every column has been printed for every row.
 		        e.HasMorePages = printColIndex < dataGridView1.ColumnCount;
+		        font.Dispose();
+		        sb.Dispose();
             }
             catch (Exception ex)
             {

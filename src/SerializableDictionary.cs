@@ -20,8 +20,9 @@ namespace FixeDMan
             var xmlSerializer = new XmlSerializer(typeof(KeyValueItem));
             // Steps past the dictionary's own start tag; if that element was empty there are no
             // items and no end tag to consume.
+            bool isEmpty = reader.IsEmptyElement;
             reader.Read();
-            if (reader.IsEmptyElement)
+            if (isEmpty)
             {
                 return;
             }

@@ -13,7 +13,7 @@ namespace FixeDMan
 
         public TreeViewEx()
         {
-
+            InitializeComponent();
             this.ImageList = new ImageList();
             this.ImageList.Images.Add(Properties.Resources.FileGroup_10135_16x);
             this.ImageList.Images.Add(Properties.Resources.GlyphDown);

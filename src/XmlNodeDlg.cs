@@ -127,10 +127,10 @@ namespace FixeDMan
 						treeViewEx1.SelectedNode.Parent.PrevNode.Nodes.Add(selectNode.Text);
 						treeViewEx1.SelectedNode = treeViewEx1.SelectedNode.Parent.PrevNode.LastNode;
 						b.Nodes.RemoveAt(nodenum);
-						// After the add, LastNode is the moved field, so its PrevNode was the last
-						// field of that group before the move.
-						xmlFieldReader.MovePrev((XmlElement)tempElement[b.Text][selectNode.Text],
-						                        (XmlElement)tempElement[b.PrevNode.Text][b.PrevNode.LastNode.PrevNode.Text]);	
+						// Given the group element, MoveNext appends the field to it, so the field
+						// goes last there even when the group held no field before.
+						xmlFieldReader.MoveNext((XmlElement)tempElement[b.Text][selectNode.Text],
+						                        (XmlElement)tempElement[b.PrevNode.Text]);	
 					}
 					else
 					{	
@@ -277,7 +277,13 @@ namespace FixeDMan
 				{
 					tempElement.RemoveChild((XmlNode)tempElement[treeViewEx1.SelectedNode.Text]);
 				}
+				TreeNode parent = treeViewEx1.SelectedNode.Parent;
 				treeViewEx1.SelectedNode.Remove();
+				// A group left with no field is gone from the XML too (see removeChild).
+				if (parent != null && parent.Nodes.Count == 0)
+				{
+					parent.Remove();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -372,6 +378,8 @@ namespace FixeDMan
 			}
 			catch (Exception ex)
 			{
+				// A name the XML refuses keeps the old label, as the XML keeps the old name.
+				e.CancelEdit = true;
 				MessageBox.Show("エラー:" + ex.Message);
 			}
 		}
@@ -437,6 +445,10 @@ namespace FixeDMan
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -211,7 +211,7 @@ namespace FixeDMan
 
                     // If the start row is past the grid's last row, the record is appended.
                     // Adding krp keeps the generated records in order after the start row.
-                    if (Convert.ToInt16(startUpDown.Value - 1) >= mainForm.bindData.Rows.Count)
+                    if (Convert.ToInt32(startUpDown.Value - 1) >= mainForm.bindData.Rows.Count)
                     {
                         MainForm.records.Add(bytes);
                     }
@@ -219,7 +219,7 @@ namespace FixeDMan
                     {
                         // The grid row is mapped to a data row before inserting, so the insert
                         // position follows the grid's row order.
-                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt16(startUpDown.Value - 1)) + krp, bytes);
+                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt32(startUpDown.Value - 1)) + krp, bytes);
                     }
                 }
                 this.DialogResult = DialogResult.OK;

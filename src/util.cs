@@ -44,7 +44,7 @@ namespace FixeDMan
         {
             if (byteSize == 0)
             {
-                byteSize = hexString.Length * 2;
+                byteSize = hexString.Length / 2;
             }
 
             byte[] bytes = new byte[byteSize];

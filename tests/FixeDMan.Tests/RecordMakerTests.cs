@@ -71,7 +71,7 @@ public class RecordMakerTests
     });
 
     [Fact]
-    public void OpensOnARowPastTheHundredthWithItAsCopySource() => Ui.Run(() =>
+    public void OpensOnARowPastTheHundredthWithItAsCopySourceAndMakesPastThe32768th() => Ui.Run(() =>
     {
         var main = Ui.Start(Layout, "Gen/Rec");
         try
@@ -89,6 +89,20 @@ public class RecordMakerTests
             Ui.Click(main, "RecordMakerMenuItem");
             Assert.Empty(Ui.Messages);
             Assert.Equal(105, source);
+
+            // a start row past 32768, in a file longer than the rows shown
+            MainForm.saveData.viewRowMax = 3;
+            File.WriteAllBytes(file, new byte[32770 * 22]);
+            Ui.Drop(main, file);
+            Ui.Answer<recordMaker>(dlg =>
+            {
+                Ui.Get<NumericUpDown>(dlg, "startUpDown").Value = 32771;
+                Ui.Get<Button>(dlg, "create").PerformClick();
+                if (dlg.DialogResult != DialogResult.OK) dlg.Close();
+            });
+            Ui.Click(main, "RecordMakerMenuItem");
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(32771, MainForm.records.Count);
         }
         finally { Ui.Stop(main); }
     });

@@ -118,10 +118,15 @@ public class RowTests
             Ui.Click(main, "NewtoolStripMenuItem");
             Ui.Click(main, "InsertToolStripMenuItem");
             Ui.Type(main, 0, 0, "Z1");
+            // Yes to the save prompt, then the save dialog cancelled: the unsaved file stays
+            Ui.MessageAnswer = DialogResult.Yes;
+            Ui.Answer<Form>(f => Ui.Get<Button>(Ui.Get<FileDialog>(f, "owner"), "cancelButton").PerformClick());
+            Ui.Click(main, "NewtoolStripMenuItem");
+            Assert.Equal(new[] { "Z1" }, Ui.Column(main, 0).Select(x => x.Trim()));
             string file = Path.Combine(Ui.Dir, System.Guid.NewGuid().ToString("N") + ".dat");
             Ui.AnswerFile(file);
             Save(main);
-            Assert.Equal(new[] { "ファイルは変更されています。保存しますか？" }, Ui.Messages);
+            Assert.Equal(Enumerable.Repeat("ファイルは変更されています。保存しますか？", 2), Ui.Messages);
             byte[] expected = new byte[4].Concat(Encoding.ASCII.GetBytes("Z1")).Concat(Enumerable.Repeat((byte)0x20, 14)).ToArray();
             Assert.Equal(expected, File.ReadAllBytes(file));
         }

@@ -20,8 +20,22 @@ public class ViewTests
             Assert.Equal("0001", Ui.Column(main, 1)[0]);
             Ui.Type(main, 1, 1, "FFFE");
             Assert.Equal(new byte[] { 0xFF, 0xFE }, MainForm.records[1].Skip(4).Take(2));
+            // keys typed in hex view: hex digits go in upper case, other letters do not, backspace deletes
+            var grid = Ui.Grid(main);
+            grid.CurrentCell = grid[1, 0];
+            grid.BeginEdit(false);
+            var box = (TextBox)grid.EditingControl;
+            box.Text = "0";
+            box.SelectionStart = 1;
+            foreach (char key in "bG\bc")
+            {
+                Ui.Call(box, "WndProc", Message.Create(box.Handle, 0x0102, (System.IntPtr)key, System.IntPtr.Zero));
+            }
+            grid.EndEdit();
+            Assert.Equal("0C", grid[1, 0].Value);
+            Assert.Equal(new byte[] { 0x0C, 0 }, MainForm.records[0].Skip(4).Take(2));
             Ui.Click(main, "toolStripBytesReverse");
-            Assert.Equal("0100", Ui.Column(main, 1)[0]);
+            Assert.Equal("000C", Ui.Column(main, 1)[0]);
             Assert.Equal("31303041", Ui.Column(main, 0)[0]);
             Ui.Click(main, "toolStripbinaryMode");
             Assert.Equal("-2", Ui.Column(main, 1)[1]);

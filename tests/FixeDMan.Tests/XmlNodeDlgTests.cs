@@ -10,7 +10,7 @@ public class XmlNodeDlgTests
 {
     const string Groups =
         "<G1><A /><B RecordOffset=\"4\" BigEndian=\"true\"><field name=\"f\" start=\"1\" byte=\"1\" attribute=\"X\" datatype=\"String\" value=\"\" /></B><C /></G1>" +
-        "<G2><D /><E /></G2>";
+        "<G2><D /><E /></G2><G3><F /></G3>";
 
     static string Tree(TreeView tree)
     {
@@ -65,6 +65,8 @@ public class XmlNodeDlgTests
                         Assert.Equal(expected, Tree(tree));
                         Assert.Equal(expected, Xml(xml));
                     };
+                    // a group's last field removed takes the group with it
+                    step("G3/F", "RemoveButton", "G1{A,B,C} G2{D,E}");
                     step("G1/B", "UpButton", "G1{B,A,C} G2{D,E}");
                     step("G1/B", "DownButton", "G1{A,B,C} G2{D,E}");
                     step("G1/C", "DownButton", "G1{A,B} G2{C,D,E}");
@@ -72,6 +74,13 @@ public class XmlNodeDlgTests
                     step("G2", "UpButton", "G2{D,E} G1{A,B,C}");
                     step("G2", "DownButton", "G1{A,B,C} G2{D,E}");
                     step("G2/E", "RemoveButton", "G1{A,B,C} G2{D}");
+                    // a first field moved up into an empty group, and back
+                    step("G2/D", "UpButton", "G1{A,B,C,D} G2{}");
+                    step("G2", "UpButton", "G2{} G1{A,B,C,D}");
+                    step("G1/A", "UpButton", "G2{A} G1{B,C,D}");
+                    step("G2/A", "DownButton", "G2{} G1{A,B,C,D}");
+                    step("G2", "DownButton", "G1{A,B,C,D} G2{}");
+                    step("G1/D", "DownButton", "G1{A,B,C} G2{D}");
 
                     // the selected record, then its group
                     Rename(tree, "G1/B", "B2");
@@ -80,6 +89,12 @@ public class XmlNodeDlgTests
                     Assert.Equal("H1{A,B2,C} G2{D}", Xml(xml));
                     Assert.Equal("true", ((XmlElement)xml["H1"]["B2"]).GetAttribute("BigEndian"));
                     Assert.Equal(1, xml["H1"]["B2"].ChildNodes.Count);
+                    // a name that is no XML name is refused, and the label keeps the old one
+                    Rename(tree, "H1/C", "C 2");
+                    Assert.Equal("H1{A,B2,C} G2{D}", Tree(tree));
+                    Assert.Equal("H1{A,B2,C} G2{D}", Xml(xml));
+                    Assert.Single(Ui.Messages);
+                    Ui.Messages.Clear();
 
                     // a Ctrl-drag copies, read from the keys held as Mono's drag events carry none
                     Ui.HoldCtrl(true);
