@@ -195,6 +195,8 @@ namespace FixeDMan
             }
             // A new file starts with a zero-filled header of the current offset.
             beforeOffsetDt = new byte[RecordOffset];
+            // Under Mono a Ctrl shortcut can leave a cell in edit; the edit ends before its row goes.
+            dataGridView1.CancelEdit();
             bindData.Clear();
             records.Clear();
             changeFlg = false;
@@ -253,6 +255,8 @@ namespace FixeDMan
         	// The title and reopen menu are updated before reading. The callers' catch blocks
         	// reset them if the read fails.
         	setCurrentFile(fileName);
+            // As in 新規作成, an open cell edit ends before the rows go.
+            dataGridView1.CancelEdit();
             using (var sf = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 records.Clear();
@@ -1366,7 +1370,8 @@ namespace FixeDMan
 				                     	).Height + 22);
 					i++;
 				}
-            	g.Dispose();
+            	// Released on the UI thread, where it was made (it draws through the grid's window).
+            	this.Invoke(new Action(() => g.Dispose()));
             	dataGridView1.Invoke(new Action(() =>
 			    {
 					dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;

@@ -114,6 +114,9 @@ public class RowTests
             Assert.Equal(5, MainForm.records.Count);
 
             Ui.MessageAnswer = DialogResult.No;
+            // a cell still in edit (as Mono leaves one after Ctrl+S) goes with its row
+            grid.CurrentCell = grid[0, 1];
+            grid.BeginEdit(true);
             Ui.Click(main, "NewtoolStripMenuItem");
             Ui.Click(main, "NewtoolStripMenuItem");
             Ui.Click(main, "InsertToolStripMenuItem");
