@@ -214,9 +214,9 @@ namespace FixeDMan
 				// 見つからなかったとき
 				MessageBox.Show("見つかりませんでした");
 			}
-			catch (Exception result)
+			catch (Exception ex)
 			{
-				MessageBox.Show("エラー:" + result.Message);
+				MessageBox.Show("エラー:" + ex.Message);
 			}
 			finally
 			{

@@ -81,9 +81,9 @@ namespace FixeDMan
 				this.Close();
 				dgv.Parent.Select();
 			}
-			catch (Exception result)
+			catch (Exception ex)
 			{
-				MessageBox.Show("エラー:"+result.Message);
+				MessageBox.Show("エラー:"+ex.Message);
 				changing = false;
 			}		
 		}
@@ -139,9 +139,9 @@ namespace FixeDMan
 				colmnNumUpDown.Value=ColumnComboBox.SelectedIndex+1;
 				changing = false;
 			}
-			catch (Exception result)
+			catch (Exception ex)
 			{
-				MessageBox.Show("エラー:"+result.Message);
+				MessageBox.Show("エラー:"+ex.Message);
 				changing = false;
 			}		
 		}
@@ -164,9 +164,9 @@ namespace FixeDMan
 				changing = false;
 				saveComboText = this.ColumnComboBox.Text;
 			}
-			catch (Exception result)
+			catch (Exception ex)
 			{
-				MessageBox.Show("エラー:"+result.Message);
+				MessageBox.Show("エラー:"+ex.Message);
 				changing = false;
 			}		
 		}
@@ -214,9 +214,9 @@ namespace FixeDMan
 				// text.
 				ColumnComboBox.Text = saveComboText;
 			}
-			catch (Exception result)
+			catch (Exception ex)
 			{
-				MessageBox.Show("エラー:"+result.Message);
+				MessageBox.Show("エラー:"+ex.Message);
 				changing = false;
 			}		
 		}

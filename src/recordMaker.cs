@@ -224,11 +224,11 @@ namespace FixeDMan
                 }
                 this.DialogResult = DialogResult.OK;
             }
-            catch (Exception ee)
+            catch (Exception ex)
             {
                 // Records added before the exception stay in MainForm.records, and the dialog
                 // stays open.
-                MessageBox.Show("エラー:" + ee.Message);
+                MessageBox.Show("エラー:" + ex.Message);
             }
         }
 
