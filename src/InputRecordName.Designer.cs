@@ -9,7 +9,7 @@ namespace FixeDMan
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Button cancel;
-		private System.Windows.Forms.Button OKButtion;
+		private System.Windows.Forms.Button OKButton;
 		/// <summary>
 		/// Disposes resources used by the form.
 		/// </summary>
@@ -35,7 +35,7 @@ namespace FixeDMan
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.cancel = new System.Windows.Forms.Button();
-			this.OKButtion = new System.Windows.Forms.Button();
+			this.OKButton = new System.Windows.Forms.Button();
 			this.RecordNameText = new System.Windows.Forms.TextBox();
 			this.ParentComboBox = new System.Windows.Forms.ComboBox();
 			this.SuspendLayout();
@@ -65,15 +65,15 @@ namespace FixeDMan
 			this.cancel.Text = "キャンセル(&E)";
 			this.cancel.UseVisualStyleBackColor = true;
 			// 
-			// OKButtion
+			// OKButton
 			// 
-			this.OKButtion.Location = new System.Drawing.Point(108, 107);
-			this.OKButtion.Name = "OKButtion";
-			this.OKButtion.Size = new System.Drawing.Size(75, 23);
-			this.OKButtion.TabIndex = 3;
-			this.OKButtion.Text = "決定";
-			this.OKButtion.UseVisualStyleBackColor = true;
-			this.OKButtion.Click += new System.EventHandler(this.Button1Click);
+			this.OKButton.Location = new System.Drawing.Point(108, 107);
+			this.OKButton.Name = "OKButton";
+			this.OKButton.Size = new System.Drawing.Size(75, 23);
+			this.OKButton.TabIndex = 3;
+			this.OKButton.Text = "決定";
+			this.OKButton.UseVisualStyleBackColor = true;
+			this.OKButton.Click += new System.EventHandler(this.Button1Click);
 			// 
 			// RecordNameText
 			// 
@@ -98,7 +98,7 @@ namespace FixeDMan
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.cancel);
-			this.Controls.Add(this.OKButtion);
+			this.Controls.Add(this.OKButton);
 			this.Controls.Add(this.RecordNameText);
 			this.Controls.Add(this.ParentComboBox);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

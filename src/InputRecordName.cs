@@ -39,7 +39,7 @@ namespace FixeDMan
 		void InputRecordNameLoad(object sender, EventArgs e)
 		{
 			try{
-				this.AcceptButton = OKButtion;
+				this.AcceptButton = OKButton;
 				this.CancelButton = cancel;
 				// Any failure while reading the definition is shown as a message, and the dialog
 				// stays open with whatever was loaded so far.

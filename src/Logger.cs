@@ -29,7 +29,7 @@ namespace FixeDMan
             _exeName = Path.GetFileName(Application.ExecutablePath);
         }
 
-        public void WriteInfomation(params string[] param)
+        public void WriteInformation(params string[] param)
         {
             // The parts are joined with no separator, and the same line goes to the console and
             // the file.

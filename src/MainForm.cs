@@ -233,7 +233,7 @@ namespace FixeDMan
                 // Opening a file with no definitions loaded asks for an XML definition first.
                 if (bindData == null && NodeNameComboBox.Items.Count == 0)
                 {
-                    if (!OpenXMlDlg())
+                    if (!OpenXmlDlg())
                     {
                         return;
                     }
@@ -466,14 +466,14 @@ namespace FixeDMan
         {
             try
             {
-                OpenXMlDlg();
+                OpenXmlDlg();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("エラー:" + ex.Message);
             }
         }
-        bool OpenXMlDlg()
+        bool OpenXmlDlg()
         {
             if (DialogResult.OK != openXMLFileDialog.ShowDialog())
             {
@@ -2084,7 +2084,7 @@ namespace FixeDMan
                         case "UInt":
                             BigInteger intValue;
                             // Int and UInt input must parse as a whole number and be no larger
-                            // than util.GeMaxValue allows for the field size. The second argument
+                            // than util.GetMaxValue allows for the field size. The second argument
                             // is true for signed fields.
                             bool isDigit = BigInteger.TryParse(e.FormattedValue.ToString(), out intValue);
                             if (!isDigit)
@@ -2094,7 +2094,7 @@ namespace FixeDMan
                                 e.Cancel = true;
                             }
                             else if (intValue
-                                     > util.GeMaxValue(totalByte,
+                                     > util.GetMaxValue(totalByte,
                                                        node
                                                        .Attributes["datatype"].Value
                                                        .ToString() == "Int"))

@@ -8,7 +8,7 @@ namespace FixeDMan
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ComboBox ColumnComboBox;
 		private System.Windows.Forms.Label label6;
-		private System.Windows.Forms.NumericUpDown colmnNumUpDown;
+		private System.Windows.Forms.NumericUpDown columnNumUpDown;
 		private System.Windows.Forms.Button cancel;
 		private System.Windows.Forms.Button move;
 		private System.Windows.Forms.ToolTip toolTip1;
@@ -41,14 +41,14 @@ namespace FixeDMan
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MoveColumnDlg));
 			this.ColumnComboBox = new System.Windows.Forms.ComboBox();
 			this.label6 = new System.Windows.Forms.Label();
-			this.colmnNumUpDown = new System.Windows.Forms.NumericUpDown();
+			this.columnNumUpDown = new System.Windows.Forms.NumericUpDown();
 			this.cancel = new System.Windows.Forms.Button();
 			this.move = new System.Windows.Forms.Button();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.StartUpDown = new System.Windows.Forms.NumericUpDown();
-			((System.ComponentModel.ISupportInitialize)(this.colmnNumUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.columnNumUpDown)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.StartUpDown)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -74,15 +74,15 @@ namespace FixeDMan
 			this.label6.TabIndex = 32;
 			this.label6.Text = "カラム位置";
 			// 
-			// colmnNumUpDown
+			// columnNumUpDown
 			// 
-			this.colmnNumUpDown.Location = new System.Drawing.Point(6, 24);
-			this.colmnNumUpDown.Name = "colmnNumUpDown";
-			this.colmnNumUpDown.Size = new System.Drawing.Size(46, 19);
-			this.colmnNumUpDown.TabIndex = 31;
-			this.colmnNumUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.toolTip1.SetToolTip(this.colmnNumUpDown, "カラム番号を指定します");
-			this.colmnNumUpDown.ValueChanged += new System.EventHandler(this.colmnNumUpDown_ValueChanged);
+			this.columnNumUpDown.Location = new System.Drawing.Point(6, 24);
+			this.columnNumUpDown.Name = "columnNumUpDown";
+			this.columnNumUpDown.Size = new System.Drawing.Size(46, 19);
+			this.columnNumUpDown.TabIndex = 31;
+			this.columnNumUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.toolTip1.SetToolTip(this.columnNumUpDown, "カラム番号を指定します");
+			this.columnNumUpDown.ValueChanged += new System.EventHandler(this.columnNumUpDown_ValueChanged);
 			// 
 			// cancel
 			// 
@@ -142,7 +142,7 @@ namespace FixeDMan
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.ColumnComboBox);
 			this.Controls.Add(this.label6);
-			this.Controls.Add(this.colmnNumUpDown);
+			this.Controls.Add(this.columnNumUpDown);
 			this.Controls.Add(this.cancel);
 			this.Controls.Add(this.move);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -150,7 +150,7 @@ namespace FixeDMan
 			this.Text = "カラム移動";
 			this.Activated += new System.EventHandler(this.MoveColumnDlg_Activated);
 			this.Load += new System.EventHandler(this.moveColumnDlg_Load);
-			((System.ComponentModel.ISupportInitialize)(this.colmnNumUpDown)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.columnNumUpDown)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.StartUpDown)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

@@ -53,14 +53,14 @@ namespace FixeDMan
 			// 値の設定
 
 			// 桁数
-			colmnNumUpDown.Maximum = ColumnComboBox.Items.Count;
-			colmnNumUpDown.Minimum = 1;
+			columnNumUpDown.Maximum = ColumnComboBox.Items.Count;
+			columnNumUpDown.Minimum = 1;
 			
 			StartUpDown.Maximum = MainForm.recordSize;
 			StartUpDown.Minimum = 1;
 			
 			// フィールド位置
-			colmnNumUpDown.Value=dgv.CurrentCell!=null?dgv.CurrentCell.ColumnIndex+1:1;
+			columnNumUpDown.Value=dgv.CurrentCell!=null?dgv.CurrentCell.ColumnIndex+1:1;
 			
 			// 変更可能
 			changing = false;
@@ -75,7 +75,7 @@ namespace FixeDMan
 			try
 			{     
 				// 移動
-				dgv.CurrentCell = dgv[Decimal.ToInt32(colmnNumUpDown.Value)-1,dgv.CurrentCell!=null?dgv.CurrentCell.RowIndex:0];
+				dgv.CurrentCell = dgv[Decimal.ToInt32(columnNumUpDown.Value)-1,dgv.CurrentCell!=null?dgv.CurrentCell.RowIndex:0];
 				
 				// 終了
 				this.Close();
@@ -87,7 +87,7 @@ namespace FixeDMan
 				changing = false;
 			}		
 		}
-		void colmnNumUpDown_ValueChanged(object sender, EventArgs e)
+		void columnNumUpDown_ValueChanged(object sender, EventArgs e)
 		{
 			//
 			// カラム番号の変更
@@ -95,7 +95,7 @@ namespace FixeDMan
 			try{
 				if(changing) return;
 				changing = true;
-				ColumnComboBox.SelectedIndex=Decimal.ToInt32(colmnNumUpDown.Value)-1;
+				ColumnComboBox.SelectedIndex=Decimal.ToInt32(columnNumUpDown.Value)-1;
 				saveComboText = ColumnComboBox.Text;
 				System.Xml.XmlNode node =	xmlFieldReader.GetFields(MainForm.saveData.xmlDefine,MainForm.saveData.selectedXml)[ColumnComboBox.SelectedIndex];
 				StartUpDown.Value = int.Parse(node.Attributes["start"].Value);
@@ -136,7 +136,7 @@ namespace FixeDMan
 				// セット
 				ColumnComboBox.SelectedIndex=cnt<=ColumnComboBox.Items.Count-1?cnt:ColumnComboBox.Items.Count-1;
 				saveComboText = ColumnComboBox.Text;
-				colmnNumUpDown.Value=ColumnComboBox.SelectedIndex+1;
+				columnNumUpDown.Value=ColumnComboBox.SelectedIndex+1;
 				changing = false;
 			}
 			catch (Exception ex)
@@ -158,7 +158,7 @@ namespace FixeDMan
 				if(changing)
 					return;
 				changing = true;
-				colmnNumUpDown.Value = ColumnComboBox.SelectedIndex+1;
+				columnNumUpDown.Value = ColumnComboBox.SelectedIndex+1;
 				System.Xml.XmlNode node =	xmlFieldReader.GetFields(MainForm.saveData.xmlDefine,MainForm.saveData.selectedXml)[ColumnComboBox.SelectedIndex];
 				StartUpDown.Value = int.Parse(node.Attributes["start"].Value);
 				changing = false;

@@ -21,7 +21,7 @@ namespace FixeDMan
 		private System.Windows.Forms.DataGridViewComboBoxColumn AttributeColumn;
 		private System.Windows.Forms.DataGridViewComboBoxColumn DatatypeColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn ValueColumn;
-		private System.Windows.Forms.Button OKButtion;
+		private System.Windows.Forms.Button OKButton;
 		private System.Windows.Forms.Button cancel;
 		private System.Windows.Forms.ToolTip toolTip1;
 
@@ -63,7 +63,7 @@ namespace FixeDMan
 			this.AttributeColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
 			this.DatatypeColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
 			this.ValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-			this.OKButtion = new System.Windows.Forms.Button();
+			this.OKButton = new System.Windows.Forms.Button();
 			this.cancel = new System.Windows.Forms.Button();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.RecordOffsetUpDown)).BeginInit();
@@ -214,17 +214,17 @@ namespace FixeDMan
 			this.ValueColumn.HeaderText = "value";
 			this.ValueColumn.Name = "value";
 			// 
-			// OKButtion
+			// OKButton
 			// 
-			this.OKButtion.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.OKButtion.Location = new System.Drawing.Point(388, 362);
-			this.OKButtion.Name = "OKButtion";
-			this.OKButtion.Size = new System.Drawing.Size(83, 23);
-			this.OKButtion.TabIndex = 9;
-			this.OKButtion.Text = "決定";
-			this.toolTip1.SetToolTip(this.OKButtion, "変更を保存し終了");
-			this.OKButtion.UseVisualStyleBackColor = true;
-			this.OKButtion.Click += new System.EventHandler(this.OKButtion_Click);
+			this.OKButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			this.OKButton.Location = new System.Drawing.Point(388, 362);
+			this.OKButton.Name = "OKButton";
+			this.OKButton.Size = new System.Drawing.Size(83, 23);
+			this.OKButton.TabIndex = 9;
+			this.OKButton.Text = "決定";
+			this.toolTip1.SetToolTip(this.OKButton, "変更を保存し終了");
+			this.OKButton.UseVisualStyleBackColor = true;
+			this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
 			// 
 			// cancel
 			// 
@@ -253,7 +253,7 @@ namespace FixeDMan
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.RecordOffsetUpDown);
 			this.Controls.Add(this.FieldGrid);
-			this.Controls.Add(this.OKButtion);
+			this.Controls.Add(this.OKButton);
 			this.Controls.Add(this.cancel);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimumSize = new System.Drawing.Size(588, 300);

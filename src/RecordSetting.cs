@@ -244,7 +244,7 @@ namespace FixeDMan
 		/// <summary>
 		/// 決定
 		/// </summary>
-		void OKButtion_Click(object sender, EventArgs e)
+		void OKButton_Click(object sender, EventArgs e)
 		{
 			try
 			{

@@ -26,7 +26,7 @@ namespace FixeDMan
 		protected System.Windows.Forms.Button RemoveButton;
 		protected System.Windows.Forms.Button RenameButton;
 		private System.Windows.Forms.ToolTip toolTip1;
-		protected System.Windows.Forms.Button OKButtion;
+		protected System.Windows.Forms.Button OKButton;
 		protected System.Windows.Forms.Button cancel;
 		protected System.Windows.Forms.Button DownButton;
 		protected System.Windows.Forms.Button UpButton;
@@ -459,7 +459,7 @@ namespace FixeDMan
 			this.DownButton = new System.Windows.Forms.Button();
 			this.UpButton = new System.Windows.Forms.Button();
 			this.cancel = new System.Windows.Forms.Button();
-			this.OKButtion = new System.Windows.Forms.Button();
+			this.OKButton = new System.Windows.Forms.Button();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
 			this.RenameButton = new System.Windows.Forms.Button();
 			this.RemoveButton = new System.Windows.Forms.Button();
@@ -504,17 +504,17 @@ namespace FixeDMan
 			this.toolTip1.SetToolTip(this.cancel, "変更をキャンセルし終了");
 			this.cancel.UseVisualStyleBackColor = true;
 			// 
-			// OKButtion
+			// OKButton
 			// 
-			this.OKButtion.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			this.OKButtion.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.OKButtion.Location = new System.Drawing.Point(277, 227);
-			this.OKButtion.Name = "OKButtion";
-			this.OKButtion.Size = new System.Drawing.Size(83, 23);
-			this.OKButtion.TabIndex = 16;
-			this.OKButtion.Text = "決定";
-			this.toolTip1.SetToolTip(this.OKButtion, "変更を保存し終了");
-			this.OKButtion.UseVisualStyleBackColor = true;
+			this.OKButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			this.OKButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.OKButton.Location = new System.Drawing.Point(277, 227);
+			this.OKButton.Name = "OKButton";
+			this.OKButton.Size = new System.Drawing.Size(83, 23);
+			this.OKButton.TabIndex = 16;
+			this.OKButton.Text = "決定";
+			this.toolTip1.SetToolTip(this.OKButton, "変更を保存し終了");
+			this.OKButton.UseVisualStyleBackColor = true;
 			// 
 			// RenameButton
 			// 
@@ -566,7 +566,7 @@ namespace FixeDMan
 			// 
 			// XmlNodeDlg
 			// 
-			this.AcceptButton = this.OKButtion;
+			this.AcceptButton = this.OKButton;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.cancel;
@@ -575,7 +575,7 @@ namespace FixeDMan
 			this.Controls.Add(this.RemoveButton);
 			this.Controls.Add(this.RenameButton);
 			this.Controls.Add(this.cancel);
-			this.Controls.Add(this.OKButtion);
+			this.Controls.Add(this.OKButton);
 			this.Controls.Add(this.UpButton);
 			this.Controls.Add(this.DownButton);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -101,10 +101,10 @@ namespace FixeDMan
         /// </summary>
         public static int GetMaxLength(int length, bool signed = false)
         {
-            return util.GeMaxValue(length,signed).ToString().Length;
+            return util.GetMaxValue(length,signed).ToString().Length;
         }
 
-        public static BigInteger GeMaxValue(int length, bool signed = false)
+        public static BigInteger GetMaxValue(int length, bool signed = false)
         {
             var byteArray = Enumerable.Repeat((byte)0xFF, length).ToList();
             if (signed) byteArray[byteArray.Count-1] = (byte)0x7F;

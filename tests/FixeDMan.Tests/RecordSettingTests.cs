@@ -14,7 +14,7 @@ public class RecordSettingTests
         {
             Ui.Get<ComboBox>(input, "ParentComboBox").Text = group;
             Ui.Get<TextBox>(input, "RecordNameText").Text = record;
-            Ui.Get<Button>(input, "OKButtion").PerformClick();
+            Ui.Get<Button>(input, "OKButton").PerformClick();
         });
         Ui.Get<Button>(setting, "NewRecordButton").PerformClick();
     }
@@ -30,7 +30,7 @@ public class RecordSettingTests
             fields.Rows.Add("QTY", "4", "2", "B", "Int", "");
             Ui.Get<NumericUpDown>(setting, "RecordOffsetUpDown").Value = 2;
             Ui.Get<CheckBox>(setting, "BigEndianCheckBox").Checked = true;
-            Ui.Get<Button>(setting, "OKButtion").PerformClick();
+            Ui.Get<Button>(setting, "OKButton").PerformClick();
         });
         var main = Ui.Start(null);
         try
@@ -84,11 +84,11 @@ public class RecordSettingTests
                 NewRecord(setting, "Sample", "Other");
                 var fields = Ui.Get<DataGridView>(setting, "FieldGrid");
                 fields.Rows.Add("F", "one", "2", "X", "String", "");
-                Ui.Get<Button>(setting, "OKButtion").PerformClick();
+                Ui.Get<Button>(setting, "OKButton").PerformClick();
                 Ui.Pump(200);
                 stayed = setting.Visible;
                 fields.Rows[0].Cells[1].Value = "1";
-                Ui.Get<Button>(setting, "OKButtion").PerformClick();
+                Ui.Get<Button>(setting, "OKButton").PerformClick();
             });
             Ui.Click(main, "RecordSettingMenuItem");
             Assert.True(stayed);

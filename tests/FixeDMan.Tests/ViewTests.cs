@@ -76,11 +76,11 @@ public class ViewTests
             name.Text = "zzz";
             Ui.Call(name, "OnTextUpdate", System.EventArgs.Empty);
             Assert.Equal("RATE", name.Text);
-            Assert.Equal(4, Ui.Get<NumericUpDown>(dlg, "colmnNumUpDown").Value);
-            Ui.Get<NumericUpDown>(dlg, "colmnNumUpDown").Value = 3;
+            Assert.Equal(4, Ui.Get<NumericUpDown>(dlg, "columnNumUpDown").Value);
+            Ui.Get<NumericUpDown>(dlg, "columnNumUpDown").Value = 3;
             Assert.Equal("CNT", Ui.Get<ComboBox>(dlg, "ColumnComboBox").Text);
             Ui.Get<NumericUpDown>(dlg, "StartUpDown").Value = 8;
-            Assert.Equal(4, Ui.Get<NumericUpDown>(dlg, "colmnNumUpDown").Value);
+            Assert.Equal(4, Ui.Get<NumericUpDown>(dlg, "columnNumUpDown").Value);
             Ui.Get<ComboBox>(dlg, "ColumnComboBox").SelectedIndex = 4;
             Assert.Equal(13, Ui.Get<NumericUpDown>(dlg, "StartUpDown").Value);
             Ui.Get<Button>(dlg, "move").PerformClick();

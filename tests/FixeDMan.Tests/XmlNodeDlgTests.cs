@@ -109,10 +109,10 @@ public class XmlNodeDlgTests
                     Assert.Equal("G2{D,B2} H1{A,B2,C}", Tree(tree));
                     Assert.Equal("G2{D,B2} H1{A,B2,C}", Xml(xml));
 
-                    Ui.Get<Button>(dlg, "OKButtion").PerformClick();
+                    Ui.Get<Button>(dlg, "OKButton").PerformClick();
                 });
                 Ui.Get<Button>(setting, "RecordListButton").PerformClick();
-                Ui.Get<Button>(setting, "OKButtion").PerformClick();
+                Ui.Get<Button>(setting, "OKButton").PerformClick();
             });
             Ui.Click(main, "RecordSettingMenuItem");
             Assert.Empty(Ui.Messages);
