@@ -323,12 +323,12 @@ namespace FixeDMan
         	{
         		int i = 0;
         		DataRow row = bindData.NewRow();
-	        	foreach (XmlNode dow in xmlFieldReader.GetFields(saveData.xmlDefine,threadData.selectedXml))
+	        	foreach (XmlNode node in xmlFieldReader.GetFields(saveData.xmlDefine,threadData.selectedXml))
 				{
-					String attr = dow.Attributes["attribute"].Value;
+					String attr = node.Attributes["attribute"].Value;
 					// Field starts in the definition are 1-based. Start 1 is byte index 0.
-					int startIndex = int.Parse(dow.Attributes["start"].Value)-1;
-					int Bytes = int.Parse(dow.Attributes["byte"].Value);
+					int startIndex = int.Parse(node.Attributes["start"].Value)-1;
+					int Bytes = int.Parse(node.Attributes["byte"].Value);
 					// A field that runs past the end of the record ends the row. That field and
 					// every later one are left empty in the grid.
 					if(startIndex+ Bytes > ba.Length)
@@ -346,7 +346,7 @@ namespace FixeDMan
 					}
 					else
 					{
-						switch (dow.Attributes["datatype"].Value.ToString())
+						switch (node.Attributes["datatype"].Value.ToString())
 						{
 							case "Int":
 								// == binds tighter than ^, so this is BigEndian ^ !IsLittleEndian.
@@ -748,11 +748,11 @@ namespace FixeDMan
                         // number for Float) is written as 0.
                         if (node.Attributes["datatype"].Value != "String")
                         {
-                            BigInteger panResult;
+                            BigInteger intResult;
                             double floatResult;
                             if (node.Attributes["datatype"].Value == "Float"
                                 ? !double.TryParse(column[p], out floatResult)
-                                : !BigInteger.TryParse(column[p], out panResult))
+                                : !BigInteger.TryParse(column[p], out intResult))
                             {
                                 column[p] = "0";
                             }
@@ -1120,8 +1120,8 @@ namespace FixeDMan
                 for (int i = RecordOffset; i < AllBytes.Count; i += recordSize)
                 {
                     byte[] data = new byte[recordSize];
-                    int y = Math.Min(recordSize, AllBytes.Count - i);
-                    Array.Copy(AllBytes.ToArray(), i, data, 0, y);
+                    int length = Math.Min(recordSize, AllBytes.Count - i);
+                    Array.Copy(AllBytes.ToArray(), i, data, 0, length);
                     newRecords.Add(data);
                 }
                 records = newRecords;
@@ -1246,13 +1246,13 @@ namespace FixeDMan
                         // A repeated field name gets "(1)", "(2)" and so on until it is unique.
                         // The suffix is written into the definition node, so it stays in
                         // saveData.xmlDefine.
-                        int dubCount = 1;
+                        int duplicateCount = 1;
                         while (bindData
-                            .Columns.Contains(node.Attributes["name"].Value + "(" + dubCount + ")"))
+                            .Columns.Contains(node.Attributes["name"].Value + "(" + duplicateCount + ")"))
                         {
-                            dubCount++;
+                            duplicateCount++;
                         }
-                        node.Attributes["name"].Value += "(" + dubCount + ")";
+                        node.Attributes["name"].Value += "(" + duplicateCount + ")";
                     }
                     bindData.Columns.Add(node.Attributes["name"].Value);
 					if (toolStripbinaryMode.Checked)
@@ -1852,12 +1852,12 @@ namespace FixeDMan
                 {
                     return;
                 }
-                recordMaker FldSetting = new recordMaker();
-                FldSetting.setParam(
+                recordMaker recordMakerDlg = new recordMaker();
+                recordMakerDlg.setParam(
                     dataGridView1.CurrentRow == null ? 0 : dataGridView1.CurrentRow.Index , 
                     NodeNameComboBox.Text,
                     EncodeComboBox.Text);
-                if(FldSetting.ShowDialog() == DialogResult.OK)
+                if(recordMakerDlg.ShowDialog() == DialogResult.OK)
                 {
                     setRows();
                     // The saved record is selected again after the dialog.
@@ -1960,19 +1960,19 @@ namespace FixeDMan
 		        {
 		            //列ヘッダセルを描画する矩形領域を算出
 		            DataGridViewColumn gridCol = dataGridView1.Columns[col];
-		            Rectangle rect2 = new Rectangle(x, y, gridCol.Width, dataGridView1.ColumnHeadersHeight);
+		            Rectangle headerRect = new Rectangle(x, y, gridCol.Width, dataGridView1.ColumnHeadersHeight);
 		
 		            // Header cells stop at the right margin. Columns that do not fit are left to a
 		            // later page.
-		            if (rect2.Right > printDocument1.PrinterSettings.DefaultPageSettings.Bounds.Right
+		            if (headerRect.Right > printDocument1.PrinterSettings.DefaultPageSettings.Bounds.Right
 		                - printDocument1.PrinterSettings.DefaultPageSettings.Margins.Right)
 		            {
 		                break;
 		            }
 		            //列ヘッダセルを描画
 		            // NoClip: under Mono a clipped string is dropped from the printed page.
-		            e.Graphics.DrawString(gridCol.HeaderText, font, sb, rect2, new StringFormat(StringFormatFlags.NoClip));
-		            e.Graphics.DrawRectangle(Pens.Black, rect2);
+		            e.Graphics.DrawString(gridCol.HeaderText, font, sb, headerRect, new StringFormat(StringFormatFlags.NoClip));
+		            e.Graphics.DrawRectangle(Pens.Black, headerRect);
 		            //ページに描画する左端位置を、列ヘッダセルの幅の分ずらす
 		            x += gridCol.Width;
 		        }
@@ -1999,15 +1999,15 @@ namespace FixeDMan
 		                }
 		
 		                //描画のための矩形領域を算出
-		                Rectangle rect1 = new Rectangle(x, y, gridCell.Size.Width, gridCell.Size.Height);
-		                if (rect1.Right > printDocument1.PrinterSettings.DefaultPageSettings.Bounds.Right
+		                Rectangle cellRect = new Rectangle(x, y, gridCell.Size.Width, gridCell.Size.Height);
+		                if (cellRect.Right > printDocument1.PrinterSettings.DefaultPageSettings.Bounds.Right
 		                    - printDocument1.PrinterSettings.DefaultPageSettings.Margins.Right)
 		                {
 		                    break;
 		                }
 		                //セルを描画
-		                e.Graphics.DrawString(cellText, font, sb, rect1, new StringFormat(StringFormatFlags.NoClip));
-		                e.Graphics.DrawRectangle(Pens.Black, rect1);
+		                e.Graphics.DrawString(cellText, font, sb, cellRect, new StringFormat(StringFormatFlags.NoClip));
+		                e.Graphics.DrawRectangle(Pens.Black, cellRect);
 		                //ページに描画する左端位置を、セルの幅の分だけ右にずらす
 		                x += gridCell.Size.Width;
 		            }

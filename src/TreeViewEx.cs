@@ -148,9 +148,9 @@ namespace FixeDMan
 
                 this.Focus();
 
-                DragDropEffects dd = this.DoDragDrop(e.Item, DragDropEffects.All);
+                DragDropEffects effect = this.DoDragDrop(e.Item, DragDropEffects.All);
                 // After a Move drop, the original node is removed from wherever it stands.
-                if ((dd & DragDropEffects.Move) == DragDropEffects.Move)
+                if ((effect & DragDropEffects.Move) == DragDropEffects.Move)
                 {
                     ((TreeNode)e.Item).Remove();
                 }
@@ -309,16 +309,16 @@ namespace FixeDMan
                         // 追加したノードで選択したように見せかける
                         this.SelectedNode = newNode;
 
-                        TrExItemArgs ite = new TrExItemArgs();
-                        ite.targetNode = targetNode;
-                        ite.srcNode = sourceNode;
+                        TrExItemArgs args = new TrExItemArgs();
+                        args.targetNode = targetNode;
+                        args.srcNode = sourceNode;
                         // Move is reported when Ctrl is not held and Move is allowed, mirroring
                         // the choice made in OnDragOver.
-                        ite.Move = ((Control.ModifierKeys & Keys.Control) != Keys.Control &&
+                        args.Move = ((Control.ModifierKeys & Keys.Control) != Keys.Control &&
                                (drgevent.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move);
                         // Raised with no null check, so at least one handler must be attached
                         // before any drop, or this throws and the catch shows it.
-                        ItemCopied(this, ite);
+                        ItemCopied(this, args);
 
                     }
                     else

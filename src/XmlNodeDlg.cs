@@ -59,15 +59,15 @@ namespace FixeDMan
 			// data unchanged.
 			selectedXml = MainForm.saveData.selectedXml;
 
-			xmlFieldReader g = new xmlFieldReader(tempElement);
+			xmlFieldReader reader = new xmlFieldReader(tempElement);
 
 			//Xmlのノードからツリーを作成
 			TreeNode newTree;
 			// The tree mirrors the XML as two levels, with groups at the top and their fields
 			// below, in document order.
-			foreach(string os in g.GetParentNames() ){
-				newTree = new TreeNode(os);
-				foreach(XmlElement xe in tempElement[os].ChildNodes)
+			foreach(string parentName in reader.GetParentNames() ){
+				newTree = new TreeNode(parentName);
+				foreach(XmlElement xe in tempElement[parentName].ChildNodes)
 				{
 					newTree.Nodes.Add(xe.Name);
 				}
@@ -121,23 +121,23 @@ namespace FixeDMan
 						{
 							return;
 						}
-						TreeNode b = treeViewEx1.SelectedNode.Parent;
+						TreeNode parent = treeViewEx1.SelectedNode.Parent;
 						
 
 						treeViewEx1.SelectedNode.Parent.PrevNode.Nodes.Add(selectNode.Text);
 						treeViewEx1.SelectedNode = treeViewEx1.SelectedNode.Parent.PrevNode.LastNode;
-						b.Nodes.RemoveAt(nodenum);
+						parent.Nodes.RemoveAt(nodenum);
 						// Given the group element, MoveNext appends the field to it, so the field
 						// goes last there even when the group held no field before.
-						xmlFieldReader.MoveNext((XmlElement)tempElement[b.Text][selectNode.Text],
-						                        (XmlElement)tempElement[b.PrevNode.Text]);	
+						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
+						                        (XmlElement)tempElement[parent.PrevNode.Text]);	
 					}
 					else
 					{	
-						TreeNode b = treeViewEx1.SelectedNode.Parent;
+						TreeNode parent = treeViewEx1.SelectedNode.Parent;
 						treeViewEx1.SelectedNode.Remove();
-						b.Nodes.Insert((nodenum) - 1, selectNode.Text);
-						treeViewEx1.SelectedNode = b.Nodes[(nodenum)-1];
+						parent.Nodes.Insert((nodenum) - 1, selectNode.Text);
+						treeViewEx1.SelectedNode = parent.Nodes[(nodenum)-1];
 						xmlFieldReader.MovePrev((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
 						                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.NextNode.Text]);
 					}
@@ -186,32 +186,32 @@ namespace FixeDMan
 					// group it stays put.
 					if (treeViewEx1.SelectedNode.Parent.Nodes.Count - 1 <= nodenum)
 					{
-						TreeNode b = treeViewEx1.SelectedNode.Parent;
-						if (treeViewEx1.Nodes.Count - 1 <= b.Index)
+						TreeNode parent = treeViewEx1.SelectedNode.Parent;
+						if (treeViewEx1.Nodes.Count - 1 <= parent.Index)
 						{
 							return;
 						}
 					
 						treeViewEx1.SelectedNode.Parent.NextNode.Nodes.Insert(0, selectNode.Text);
 						treeViewEx1.SelectedNode = treeViewEx1.SelectedNode.Parent.NextNode.FirstNode;
-						b.Nodes.RemoveAt(nodenum);
+						parent.Nodes.RemoveAt(nodenum);
 
 						// If the target group held other fields, the reference is its former first
 						// field. Otherwise the group element itself is passed.
-						if(b.NextNode.Nodes.Count>1){
-						xmlFieldReader.MoveNext((XmlElement)tempElement[b.Text][selectNode.Text],
-						                        (XmlElement)tempElement[b.NextNode.Text][b.NextNode.FirstNode.NextNode.Text]);
+						if(parent.NextNode.Nodes.Count>1){
+						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
+						                        (XmlElement)tempElement[parent.NextNode.Text][parent.NextNode.FirstNode.NextNode.Text]);
 						}else{
-						xmlFieldReader.MoveNext((XmlElement)tempElement[b.Text][selectNode.Text],
-						                        (XmlElement)tempElement[b.NextNode.Text]);
+						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
+						                        (XmlElement)tempElement[parent.NextNode.Text]);
 						}
 					}
 					else
 					{
-					TreeNode b = treeViewEx1.SelectedNode.Parent;
+					TreeNode parent = treeViewEx1.SelectedNode.Parent;
 					treeViewEx1.SelectedNode.Remove();
-					b.Nodes.Insert(nodenum + 1, selectNode.Text);
-					treeViewEx1.SelectedNode = b.Nodes[(nodenum)+1];
+					parent.Nodes.Insert(nodenum + 1, selectNode.Text);
+					treeViewEx1.SelectedNode = parent.Nodes[(nodenum)+1];
 					xmlFieldReader.MoveNext((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
 					                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.PrevNode.Text]);
 					}
@@ -343,15 +343,15 @@ namespace FixeDMan
 							return;
 						}
 					}
-					TreeNode p =treeViewEx1.Nodes[e.Node.Parent.Index];
+					TreeNode parent =treeViewEx1.Nodes[e.Node.Parent.Index];
 				
-					string[] sts = {p.Text,e.Node.Text};
+					string[] oldNames = {parent.Text,e.Node.Text};
 				
-					xmlFieldReader.renameElement(tempElement,sts,p.Text,e.Label);
+					xmlFieldReader.renameElement(tempElement,oldNames,parent.Text,e.Label);
 					// Selection paths have the form "group/field". Only the local copy is updated,
 					// and it is written back on OK; an earlier rename in this dialog is already in it.
-					if(selectedXml == string.Join("/",sts) ){
-						selectedXml = p.Text + "/" + e.Label;
+					if(selectedXml == string.Join("/",oldNames) ){
+						selectedXml = parent.Text + "/" + e.Label;
 					}
 				}
 				else

@@ -84,12 +84,12 @@ namespace FixeDMan
             try
             {
                 // 連番実施用カウンター
-                int retbanini = 0;
+                int seqStart = 0;
                 if (checkBoxSeq.Checked)
                 {
                     // The parsed number is the start value and the text length is the digit width.
                     // For example, "0001" means start at 1 with 4 digits.
-                    if (!int.TryParse(comboBoxSeqValue.Text, out retbanini))
+                    if (!int.TryParse(comboBoxSeqValue.Text, out seqStart))
                     {
                         // Non-numeric input returns with no records made, and the dialog stays
                         // open.
@@ -97,7 +97,7 @@ namespace FixeDMan
                     }
                 }
                 ((MainForm)Application.OpenForms["MainForm"]).changeFlg = true;
-                for (int krp = 0; krp < recCountUpDown.Value; krp++)
+                for (int recordIndex = 0; recordIndex < recCountUpDown.Value; recordIndex++)
                 {
                     byte[] bytes = new byte[recordSize];
                     // Enabled mirrors checkBoxCopy (see checkBoxCopy_CheckedChanged), so this
@@ -114,23 +114,23 @@ namespace FixeDMan
                             XmlNode tgtnode = nodeList[comboBoxSeqCol.SelectedIndex];
                             // The layout's start attribute is 1-based, so it is turned into a
                             // 0-based byte offset.
-                            int js = int.Parse(tgtnode.Attributes["start"].Value) - 1;
+                            int startIndex = int.Parse(tgtnode.Attributes["start"].Value) - 1;
                             int sz = int.Parse(tgtnode.Attributes["byte"].Value);
                             // The digit width is cut to the field size so the number fits the
                             // field.
                             comboBoxSeqValue.Text = util.safeSubString(comboBoxSeqValue.Text, sz);
-                            // Example: with seq text "0000001", start 1 and krp 2, this gives
-                            // "0000003", and a field size of 10 makes it "0000003   ". Only sz
-                            // bytes of the encoded text are copied.
-                            string val = (krp + retbanini).ToString().PadLeft(comboBoxSeqValue.Text.Length, '0').PadRight(sz);
-                            Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(val).ToArray(), 0, bytes, js, sz);
+                            // Example: with seq text "0000001", start 1 and recordIndex 2, this
+                            // gives "0000003", and a field size of 10 makes it "0000003   ". Only
+                            // sz bytes of the encoded text are copied.
+                            string val = (recordIndex + seqStart).ToString().PadLeft(comboBoxSeqValue.Text.Length, '0').PadRight(sz);
+                            Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(val).ToArray(), 0, bytes, startIndex, sz);
                         }
                     }
                     else {
                         int i = 0;
                         foreach (XmlNode node in nodeList)
                         {
-                            int js = int.Parse(node.Attributes["start"].Value) - 1;
+                            int startIndex = int.Parse(node.Attributes["start"].Value) - 1;
                             int sz = int.Parse(node.Attributes["byte"].Value);
                             string txt = "";
                             ComboBox tgtcmb;
@@ -165,7 +165,7 @@ namespace FixeDMan
                             if (checkBoxSeq.Checked && Convert.ToInt32(comboBoxSeqCol.SelectedValue) == i)
                             {
                                 comboBoxSeqValue.Text = util.safeSubString(comboBoxSeqValue.Text, sz);
-                                txt =( krp + retbanini).ToString().PadLeft(comboBoxSeqValue.Text.Length, '0');
+                                txt =( recordIndex + seqStart).ToString().PadLeft(comboBoxSeqValue.Text.Length, '0');
                             }
                             else if (checkBoxFixed.Checked && !string.IsNullOrEmpty(node.Attributes["value"].Value))
                             {
@@ -192,17 +192,17 @@ namespace FixeDMan
                                 case "K":
                                     // K fields are padded with full-width spaces.
                                     txt = txt.PadRight(sz, '　');
-                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, js, sz);
+                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, startIndex, sz);
                                     break;
                                 case "B":
                                     // Binary fields are padded with '0' hex digits, or cut, to two
                                     // digits a byte before conversion to bytes.
                                     txt = txt.PadRight(sz * 2, '0').Substring(0, sz * 2);
-                                    Buffer.BlockCopy(util.HexString2Byte(txt, sz), 0, bytes, js, sz);
+                                    Buffer.BlockCopy(util.HexString2Byte(txt, sz), 0, bytes, startIndex, sz);
                                     break;
                                 default:
                                     txt = txt.PadRight(sz);
-                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, js, sz);
+                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, startIndex, sz);
                                     break;
                             }
                             i++;
@@ -210,7 +210,7 @@ namespace FixeDMan
                     } // if (CopySrcUpDown.Enabled)
 
                     // If the start row is past the grid's last row, the record is appended.
-                    // Adding krp keeps the generated records in order after the start row.
+                    // Adding recordIndex keeps the generated records in order after the start row.
                     if (Convert.ToInt32(startUpDown.Value - 1) >= mainForm.bindData.Rows.Count)
                     {
                         MainForm.records.Add(bytes);
@@ -219,7 +219,7 @@ namespace FixeDMan
                     {
                         // The grid row is mapped to a data row before inserting, so the insert
                         // position follows the grid's row order.
-                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt32(startUpDown.Value - 1)) + krp, bytes);
+                        MainForm.records.Insert(mainForm.gridRowToDataRow(Convert.ToInt32(startUpDown.Value - 1)) + recordIndex, bytes);
                     }
                 }
                 this.DialogResult = DialogResult.OK;
