@@ -346,7 +346,7 @@ namespace FixeDMan
 					}
 					else
 					{
-						switch (node.Attributes["datatype"].Value.ToString())
+						switch (node.Attributes["datatype"].Value)
 						{
 							case "Int":
 								// == binds tighter than ^, so this is BigEndian ^ !IsLittleEndian.
@@ -613,7 +613,7 @@ namespace FixeDMan
                 if (dataGridView1.IsCurrentCellInEditMode)
                 {
                     var editCtrl = (DataGridViewTextBoxEditingControl)dataGridView1.EditingControl;
-                    Clipboard.SetDataObject(editCtrl.SelectedText.ToString());
+                    Clipboard.SetDataObject(editCtrl.SelectedText);
                 }
                 else
                 {
@@ -649,7 +649,7 @@ namespace FixeDMan
                 if (dataGridView1.IsCurrentCellInEditMode)
                 {
                     var editCtrl = (DataGridViewTextBoxEditingControl)dataGridView1.EditingControl;
-                    Clipboard.SetDataObject(editCtrl.SelectedText.ToString());
+                    Clipboard.SetDataObject(editCtrl.SelectedText);
                     editCtrl.Text = editCtrl.Text.Remove(editCtrl.SelectionStart, editCtrl.SelectionLength);
                 }
                 else
@@ -932,7 +932,7 @@ namespace FixeDMan
                 }
                 else
                 {
-                    switch (node.Attributes["datatype"].Value.ToString())
+                    switch (node.Attributes["datatype"].Value)
                     {
                         case "Int":
                         case "UInt":
@@ -1619,7 +1619,6 @@ namespace FixeDMan
             {
                 if (e.Control is DataGridViewTextBoxEditingControl)
                 {
-                    var dgv = (DataGridView)sender;
                     var tb = (DataGridViewTextBoxEditingControl)e.Control;
                     // The editing control is reused between cells. The handler is removed before
                     // it is added so it is attached only once.
@@ -2078,7 +2077,7 @@ namespace FixeDMan
                 {
                     int totalByte = int.Parse(node.Attributes["byte"].Value);
 
-                    switch (node.Attributes["datatype"].Value.ToString())
+                    switch (node.Attributes["datatype"].Value)
                     {
                         case "Int":
                         case "UInt":
@@ -2096,8 +2095,7 @@ namespace FixeDMan
                             else if (intValue
                                      > util.GetMaxValue(totalByte,
                                                        node
-                                                       .Attributes["datatype"].Value
-                                                       .ToString() == "Int"))
+                                                       .Attributes["datatype"].Value == "Int"))
                             {
                                 MessageBox.Show(
                                     "最大値を超えています。");

@@ -197,15 +197,14 @@ namespace FixeDMan
                 // 移動できないポイントで除外
                 if (e.Effect != DragDropEffects.None)
                 {
-                    System.Windows.Forms.TreeView myTreeView = this;
                     System.Windows.Forms.TreeNode targetNode;
                     System.Drawing.Point targetPoint;
                     System.Windows.Forms.TreeNode sourceNode;
 
                     // 移動先のノードを取得する
-                    targetPoint = myTreeView.PointToClient(new System.Drawing.Point(e.X, e.Y));
+                    targetPoint = this.PointToClient(new System.Drawing.Point(e.X, e.Y));
                     // GetNodeAt returns null over empty space, which disables the drop below.
-                    targetNode = myTreeView.GetNodeAt(targetPoint);
+                    targetNode = this.GetNodeAt(targetPoint);
 
                     // ドラッグされているノードを取得する
                     sourceNode = (System.Windows.Forms.TreeNode)e.Data.GetData(typeof(System.Windows.Forms.TreeNode));
@@ -223,7 +222,7 @@ namespace FixeDMan
                         {
                             // NodeのSelectedはMouseなどで選択しない場合...
                             // プログラムで設定する場合はTrueにならないののでSelectedNodeを設定
-                            myTreeView.SelectedNode = targetNode;
+                            this.SelectedNode = targetNode;
                         }
                     }
                     else

@@ -129,8 +129,8 @@ namespace FixeDMan
 						parent.Nodes.RemoveAt(nodenum);
 						// Given the group element, MoveNext appends the field to it, so the field
 						// goes last there even when the group held no field before.
-						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
-						                        (XmlElement)tempElement[parent.PrevNode.Text]);	
+						xmlFieldReader.MoveNext(tempElement[parent.Text][selectNode.Text],
+						                        tempElement[parent.PrevNode.Text]);	
 					}
 					else
 					{	
@@ -138,8 +138,8 @@ namespace FixeDMan
 						treeViewEx1.SelectedNode.Remove();
 						parent.Nodes.Insert((nodenum) - 1, selectNode.Text);
 						treeViewEx1.SelectedNode = parent.Nodes[(nodenum)-1];
-						xmlFieldReader.MovePrev((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
-						                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.NextNode.Text]);
+						xmlFieldReader.MovePrev(tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
+						                        tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.NextNode.Text]);
 					}
 				}
 				else
@@ -151,7 +151,7 @@ namespace FixeDMan
 					treeViewEx1.Nodes.Remove(treeViewEx1.SelectedNode);
 					treeViewEx1.Nodes.Insert(nodenum - 1, selectNode);
 					treeViewEx1.SelectedNode = treeViewEx1.Nodes[nodenum-1];
-					xmlFieldReader.MovePrev((XmlElement)tempElement[treeViewEx1.SelectedNode.Text],(XmlElement)tempElement[treeViewEx1.SelectedNode.NextNode.Text]);
+					xmlFieldReader.MovePrev(tempElement[treeViewEx1.SelectedNode.Text],tempElement[treeViewEx1.SelectedNode.NextNode.Text]);
 					// The reinserted clone starts collapsed, so the earlier expanded state is
 					// restored.
 					if(expand)
@@ -199,11 +199,11 @@ namespace FixeDMan
 						// If the target group held other fields, the reference is its former first
 						// field. Otherwise the group element itself is passed.
 						if(parent.NextNode.Nodes.Count>1){
-						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
-						                        (XmlElement)tempElement[parent.NextNode.Text][parent.NextNode.FirstNode.NextNode.Text]);
+						xmlFieldReader.MoveNext(tempElement[parent.Text][selectNode.Text],
+						                        tempElement[parent.NextNode.Text][parent.NextNode.FirstNode.NextNode.Text]);
 						}else{
-						xmlFieldReader.MoveNext((XmlElement)tempElement[parent.Text][selectNode.Text],
-						                        (XmlElement)tempElement[parent.NextNode.Text]);
+						xmlFieldReader.MoveNext(tempElement[parent.Text][selectNode.Text],
+						                        tempElement[parent.NextNode.Text]);
 						}
 					}
 					else
@@ -212,8 +212,8 @@ namespace FixeDMan
 					treeViewEx1.SelectedNode.Remove();
 					parent.Nodes.Insert(nodenum + 1, selectNode.Text);
 					treeViewEx1.SelectedNode = parent.Nodes[(nodenum)+1];
-					xmlFieldReader.MoveNext((XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
-					                        (XmlElement)tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.PrevNode.Text]);
+					xmlFieldReader.MoveNext(tempElement[treeViewEx1.SelectedNode.Parent.Text][selectNode.Text],
+					                        tempElement[treeViewEx1.SelectedNode.Parent.Text][treeViewEx1.SelectedNode.PrevNode.Text]);
 					}
 				}
 				else
@@ -226,7 +226,7 @@ namespace FixeDMan
 					treeViewEx1.Nodes.Remove(treeViewEx1.SelectedNode);
 					treeViewEx1.Nodes.Insert(nodenum+1, selectNode);
 					treeViewEx1.SelectedNode = treeViewEx1.Nodes[nodenum + 1];
-					xmlFieldReader.MoveNext((XmlElement)tempElement[treeViewEx1.SelectedNode.Text],(XmlElement)tempElement[treeViewEx1.SelectedNode.PrevNode.Text]);
+					xmlFieldReader.MoveNext(tempElement[treeViewEx1.SelectedNode.Text],tempElement[treeViewEx1.SelectedNode.PrevNode.Text]);
 					if(expand)
 					{
 						treeViewEx1.SelectedNode.Expand();
@@ -275,7 +275,7 @@ namespace FixeDMan
 				}
 				else
 				{
-					tempElement.RemoveChild((XmlNode)tempElement[treeViewEx1.SelectedNode.Text]);
+					tempElement.RemoveChild(tempElement[treeViewEx1.SelectedNode.Text]);
 				}
 				TreeNode parent = treeViewEx1.SelectedNode.Parent;
 				treeViewEx1.SelectedNode.Remove();
@@ -418,7 +418,7 @@ namespace FixeDMan
 				else if (e.targetNode.Parent != null)
 				{
 					// A group dropped onto a field is placed directly after that field's group.
-					tempElement.InsertAfter(node, (XmlNode)tempElement[e.targetNode.Parent.Text]);
+					tempElement.InsertAfter(node, tempElement[e.targetNode.Parent.Text]);
 				}
 				else if (e.srcNode.Parent == null)
 				{

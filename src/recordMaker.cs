@@ -96,7 +96,7 @@ namespace FixeDMan
                         return ; // 数字でないので作らない
                     }
                 }
-                ((MainForm)Application.OpenForms["MainForm"]).changeFlg = true;
+                mainForm.changeFlg = true;
                 for (int recordIndex = 0; recordIndex < recCountUpDown.Value; recordIndex++)
                 {
                     byte[] bytes = new byte[recordSize];
@@ -123,7 +123,7 @@ namespace FixeDMan
                             // gives "0000003", and a field size of 10 makes it "0000003   ". Only
                             // sz bytes of the encoded text are copied.
                             string val = (recordIndex + seqStart).ToString().PadLeft(comboBoxSeqValue.Text.Length, '0').PadRight(sz);
-                            Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(val).ToArray(), 0, bytes, startIndex, sz);
+                            Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(val), 0, bytes, startIndex, sz);
                         }
                     }
                     else {
@@ -192,7 +192,7 @@ namespace FixeDMan
                                 case "K":
                                     // K fields are padded with full-width spaces.
                                     txt = txt.PadRight(sz, '　');
-                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, startIndex, sz);
+                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt), 0, bytes, startIndex, sz);
                                     break;
                                 case "B":
                                     // Binary fields are padded with '0' hex digits, or cut, to two
@@ -202,7 +202,7 @@ namespace FixeDMan
                                     break;
                                 default:
                                     txt = txt.PadRight(sz);
-                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt).ToArray(), 0, bytes, startIndex, sz);
+                                    Buffer.BlockCopy(Encoding.GetEncoding(encode).GetBytes(txt), 0, bytes, startIndex, sz);
                                     break;
                             }
                             i++;

@@ -107,7 +107,7 @@ namespace FixeDMan
         public static BigInteger GetMaxValue(int length, bool signed = false)
         {
             var byteArray = Enumerable.Repeat((byte)0xFF, length).ToList();
-            if (signed) byteArray[byteArray.Count-1] = (byte)0x7F;
+            if (signed) byteArray[byteArray.Count-1] = 0x7F;
             // BigInteger reads the bytes as little-endian two's complement, so this trailing zero
             // keeps the result positive. For example, length 1 gives 255, or 127 when signed.
             byteArray.Add( 0x00);
@@ -121,19 +121,13 @@ namespace FixeDMan
         public static void ShowPopupHelp(Control ctrl, string mes)
         {
             Point mousePos = Control.MousePosition;
-            Point point = ctrl.PointToClient(mousePos);
-            Rectangle rectangle = ctrl.ClientRectangle;
-            bool flag = rectangle.Contains(point);
-            if (flag)
+            if (ctrl.ClientRectangle.Contains(ctrl.PointToClient(mousePos)))
             {
                 Help.ShowPopup(ctrl, mes, mousePos);
             }
             else
             {
-                Point position = new Point(ctrl.Size.Width / 2, 0);
-                Point position1 = ctrl.PointToScreen(position);
-
-                Help.ShowPopup(ctrl, mes, position1);
+                Help.ShowPopup(ctrl, mes, ctrl.PointToScreen(new Point(ctrl.Size.Width / 2, 0)));
             }
         }
     }
