@@ -14,15 +14,15 @@ namespace FixeDMan
         public static T DeepCopy<T>(T target)
         {
             T result;
-            BinaryFormatter b = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream mem = new MemoryStream();
 
             try
             {
-                b.Serialize(mem, target);
+                formatter.Serialize(mem, target);
                 // Rewind so Deserialize reads from the start of what was just written.
                 mem.Position = 0;
-                result = (T)b.Deserialize(mem);
+                result = (T)formatter.Deserialize(mem);
             }
             finally
             {

@@ -84,7 +84,7 @@ namespace FixeDMan
 				bool again = false;
 				do{
 					//検索処理の実質的な判定部分
-					var lp_findrow = dgv.Rows[row];
+					var findRow = dgv.Rows[row];
 
 					DataGridViewCell cell = null;
 					StringComparison comparison = StringComparison.CurrentCulture;
@@ -113,7 +113,7 @@ namespace FixeDMan
 						}
 						
 						// セル取得
-						cell = lp_findrow.Cells[col];
+						cell = findRow.Cells[col];
 								
 						// セル値 nullガード
 						if(cell.Value == null)

@@ -37,12 +37,12 @@ namespace FixeDMan
 			// Each item's ID is the field's zero-based position in the definition, which matches
 			// the grid column index.
 			int cnt=0;
-			ComboBoxItem cbt;
+			ComboBoxItem item;
 			foreach(System.Xml.XmlNode node in xmlFieldReader.GetFields(MainForm.saveData.xmlDefine,MainForm.saveData.selectedXml)){
-				cbt = new ComboBoxItem();
-				cbt.ID = cnt.ToString();
-				cbt.name = node.Attributes["name"].Value;
-				cmbItems.Add(cbt);
+				item = new ComboBoxItem();
+				item.ID = cnt.ToString();
+				item.name = node.Attributes["name"].Value;
+				cmbItems.Add(item);
 				cnt++;
 			}
 			

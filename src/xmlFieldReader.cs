@@ -50,9 +50,9 @@ namespace FixeDMan
         public List<string> GetParentNames()
         {
             List<string> parentList = new List<string>();
-            foreach (XmlElement xResult in xmlDoc.DocumentElement)
+            foreach (XmlElement element in xmlDoc.DocumentElement)
             {
-                parentList.Add(xResult.Name);
+                parentList.Add(element.Name);
             }
             return parentList;
         }
@@ -95,9 +95,9 @@ namespace FixeDMan
         {
             // nodeName must be in parent/record form, such as the names built by MakeVisibleName;
             // a name without a slash throws.
-            var nodename=nodeName.Split('/');
+            var nodeNames=nodeName.Split('/');
 
-            var nodeList = element[nodename[0]][nodename[1]].GetElementsByTagName("field");
+            var nodeList = element[nodeNames[0]][nodeNames[1]].GetElementsByTagName("field");
             foreach (XmlNode node in nodeList)
             {
                 // Adds an empty datatype attribute where it is absent, so callers can read it on
